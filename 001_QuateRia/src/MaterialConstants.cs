@@ -524,9 +524,9 @@ namespace QuateRia
                             // null is passed to VariableFromNode.
                             this.elastic[i] = Material.VariableFromNode(a);
                         }
-                        // gammaT and gammaC are read only when Program.BoeMat is set. Each is read
+                        // gammaT and gammaC are read only when Program.LanraDor is set. Each is read
                         // only if its node exists.
-                        if (Program.BoeMat)
+                        if (Program.LanraDor)
                         {
                             XmlNode g1 = selPropsNode.SelectSingleNode("gammaT");
                             XmlNode g2 = selPropsNode.SelectSingleNode("gammaC");

@@ -156,7 +156,7 @@ namespace QuateRia
             // Strings go to the native call as StringBuilder buffers with a capacity of 512
             // characters.
             StringBuilder currentAbqVersion = new System.Text.StringBuilder(512);
-            currentAbqVersion.Append(Settings.Default.currentAbqVersion);
+            currentAbqVersion.Append(Properties.Settings.Default.currentAbqVersion);
 
             StringBuilder currentTempPath = new System.Text.StringBuilder(512);
             currentTempPath.Append(userTempPath);

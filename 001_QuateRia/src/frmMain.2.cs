@@ -9,8 +9,6 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 
-using Helicom.Windows.Forms;
-using Helicom.Controls;
 
 using ZedGraph;
 
@@ -236,7 +234,7 @@ namespace QuateRia
 				AddTextHandler(grpMatrixElasticConstants.Controls, true, true);
 
 				// The onset control is created and wired here, but it joins the General tab only
-				// in SetupGeneralTab when Program.BoeMat is set.
+				// in SetupGeneralTab when Program.LanraDor is set.
 				this._onsetCtrl = new onsetGeneral();
 				this._onsetCtrl.AutoSize = true;
 				AddTextHandler(_onsetCtrl.Controls, true, false);
@@ -377,7 +375,7 @@ namespace QuateRia
 			#region onset GUI
 			// With BoeMat set, every box in the list becomes read-only and is edited only through
 			// the variability dialog opened on Enter or Click.
-			if (_material != null && Program.BoeMat)
+			if (_material != null && Program.LanraDor)
 			{
 				// Adding a control that is already in the collection does not add it again, so
 				// repeated calls keep one onset control.

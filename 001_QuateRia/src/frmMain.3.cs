@@ -149,7 +149,7 @@ namespace QuateRia
                     // Without this flag, the fracture, delamination and laminate tabs are taken
                     // out of the tab control. SetUnitLabels checks for their presence before
                     // labelling them.
-                    if (!Program.SyvotixMat)
+                    if (!Program.LanraDor)
                     {
                         this.tabMaterial.TabPages.Remove(this.tabFracture);
                         this.tabMaterial.TabPages.Remove(this.tabDelam);

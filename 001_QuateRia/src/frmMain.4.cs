@@ -114,13 +114,13 @@ public partial class frmMain : System.Windows.Forms.Form
 			if( ! forceSaveAs && MdataExistsDialog() ) //if MDATA already exists & not ForceSaveAs, return.
 				return false;
 				
-			if( ! this.IsOptimized )
+			if( ! IsOptimized )
 			{	//check to optimize or not
 				if( System.Windows.Forms.MessageBox.Show( QuateRia.Properties.Resources.msgOptimizationRequired, QuateRia.Properties.Resources.msgOptimizationRequiredHeader,
 					System.Windows.Forms.MessageBoxButtons.YesNo ) == System.Windows.Forms.DialogResult.No)	return false;
 				//no - return without saving
 				
-				if( ! this.IsNewVersion && ! this.degradationWarning())	return false;
+				if( ! IsNewVersion && ! this.degradationWarning())	return false;
 
 				// A declined or failed optimization ends the save and clears the cancel flag for
 				// the next attempt.
@@ -131,7 +131,7 @@ public partial class frmMain : System.Windows.Forms.Form
 					return false;
 				}
 			} else { // already optimized
-				if( ! this.IsNewVersion && ! this.degradationWarning())	return false;
+				if( ! IsNewVersion && ! this.degradationWarning())	return false;
 			}
 			
 			// Optimization may already be marked done while a Cancel is still flagged. The flag is
@@ -190,8 +190,8 @@ public partial class frmMain : System.Windows.Forms.Form
 				string path = GetMaterialsDirectory();
 				// This starts the dialog in the folder that holds the material directory, e.g.
 				// "C:\Mats\CarbonEpoxy" gives "C:\Mats". The directory string must contain a
-				// backslash for this to work.
-				this.fbdSave.SelectedPath = string.IsNullOrEmpty( _material.Directory ) ? path : _material.Directory.Substring( 0, _material.Directory.LastIndexOf('\\') );
+				// directory separator for this to work.
+				this.fbdSave.SelectedPath = string.IsNullOrEmpty( _material.Directory ) ? path : _material.Directory.Substring( 0, _material.Directory.LastIndexOf(System.IO.Path.DirectorySeparatorChar) );
 				if( this.fbdSave.ShowDialog( this ) == System.Windows.Forms.DialogResult.OK )
 				{
 					string newPath = System.IO.Path.Combine(fbdSave.SelectedPath, _material.MaterialName);
@@ -287,10 +287,10 @@ public partial class frmMain : System.Windows.Forms.Form
 			{//save or saveAs
 				saveDir = _material.Directory;
 				// When the folder dialog was not used, the database goes in the parent of the
-				// material directory, with the trailing backslash kept. For example,
+				// material directory, with the trailing separator kept. For example,
 				// "C:\Mats\CarbonEpoxy" gives "C:\Mats\".
-				int len = saveDir.LastIndexOf("\\");
-				saveDir = _material.Directory.Substring( 0, len+1 );// +1 to keep '\'
+				int len = saveDir.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
+				saveDir = _material.Directory.Substring( 0, len+1 );// +1 to keep the separator
 			}
 
 			// Registration happens only after the MDATA file was confirmed on disk above.
@@ -553,8 +553,8 @@ public partial class frmMain : System.Windows.Forms.Form
 									{
 										System.IO.File.Delete( mdataFullPath );
 										this._isDirty = true;	// So we can make backups work!
-										this.IsNewVersion = true;
-										this.IsFileOpened = false;
+										IsNewVersion = true;
+										IsFileOpened = false;
 										
 										if( _material is Weave && ! this.degradationWarning() ) {
 											IsOptimized = false;
@@ -569,7 +569,7 @@ public partial class frmMain : System.Windows.Forms.Form
 								// validation reports errors for the loaded data.
 								IsFileOpened = true;
 								
-								this.IsOptimized = true;
+								IsOptimized = true;
 								if( Optimize() ) IsOptimized = true;
 								// A file whose solution is incomplete is marked unsaved and
 								// unoptimized, so Save will prompt to optimize.
@@ -635,7 +635,7 @@ public partial class frmMain : System.Windows.Forms.Form
 					}
 					if( Optimize() ) {
 						IsOptimized = true;
-						if( ! this._isFileOpened && !this._isCanceled )
+						if( ! _isFileOpened && !this._isCanceled )
 							this.lblStatus.Text = QuateRia.Properties.Resources.msgOptimizationFinished;
 					}
 				}

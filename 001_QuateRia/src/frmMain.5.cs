@@ -181,7 +181,7 @@ namespace QuateRia
 
         public static string GetInstallDirectory()
         {
-            string osInstallDir = Path.Combine(Path.GetPathRoot(Environment.SystemDirectory), DEFAULT_INSTALL_DIR);
+            string osInstallDir = Path.Combine(Path.GetPathRoot(Environment.SystemDirectory == "" ? Path.DirectorySeparatorChar.ToString() : Environment.SystemDirectory), DEFAULT_INSTALL_DIR);
 
             string hpfaInstallDirectory;
 

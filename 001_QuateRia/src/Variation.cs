@@ -28,6 +28,8 @@ namespace QuateRia
 
 		public bool FromFit { get; set; }		// remembers if the params were calculated
 		public abstract string DisplayName { get; }
+		// The distribution list shows this text; Mono's DisplayMember lookup fails on mixed subclasses.
+		public override string ToString() { return DisplayName; }
 		public abstract string XmlTagName { get; }
 		public List<Parameter> Parameters = new List<Parameter>();
 

@@ -562,9 +562,8 @@ namespace QuateRia
                 {
                     return null;
                 }
-                // Only "\r\n" breaks lines, which is what a multiline TextBox holds. A bare "\n"
-                // leaves two pairs on one line, and that line then fails the two-field check.
-                string[] lines = System.Text.RegularExpressions.Regex.Split(input, "\r\n");
+                // "\r\n" or a bare "\n" (a multiline TextBox under Mono) breaks lines.
+                string[] lines = System.Text.RegularExpressions.Regex.Split(input, "\r?\n");
                 for (int i = 0; i < lines.Length; i++)
                 {
                     string line = lines[i].Trim();

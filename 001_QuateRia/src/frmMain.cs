@@ -421,9 +421,8 @@ namespace QuateRia
               return null;
             }
 
-            // Lines are split on "\r\n" only. Text pasted with bare "\n" endings stays on one
-            // line, fails the five-value count and is reported as a single bad line.
-            string[] lines = Regex.Split(text, "\r\n");
+            // Lines are split on "\r\n" or a bare "\n" (a multiline TextBox under Mono).
+            string[] lines = Regex.Split(text, "\r?\n");
             for (int lineIndex = 0; lineIndex < lines.Length; lineIndex++)
             {
               string line = lines[lineIndex].Trim();

@@ -14,7 +14,6 @@ namespace QuateRia {
             this.var = var;
 
             cmbDistribution.DataSource = this.var.Dists;
-            cmbDistribution.DisplayMember = "DisplayName";
             // The first distribution is the default, so Dists must hold at least one entry.
             cmbDistribution.SelectedItem = this.var.Dists[0];
             cmbDistribution.DataBindings.Clear();

@@ -6,6 +6,10 @@ using System.Linq;
 using System.Resources;
 using Xunit;
 
+// Under Mono, two threads loading the packs' DeserializingResourceReader for the first time at once
+// can fail with TypeLoadException; the program reads its resources from one thread.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace QuateRia.Tests
 {
     // The de_DE, ja_JP and zh_CN packs against en_US, and the translated menus of frmMain.

@@ -134,6 +134,19 @@ namespace QuateRia.Tests
             doc.Load(Path.Combine(dir, "mdata.xml"));
             Assert.Equal(18, doc.SelectNodes("/MCT/environment/composite/props").Count);
             Directory.Delete(dir, true);
+            Directory.Delete(Solver.TempDir(), true);
+        }
+
+        [Fact]
+        public void LinearShearCurveIsRefused()
+        {
+            var m = NewUni();
+            m.Environs[0].s12e12 = new List<StressStrainPoint> {
+                new StressStrainPoint(2e7, 0.004), new StressStrainPoint(4e7, 0.008), new StressStrainPoint(6e7, 0.012) };
+            bool cancel = false;
+            var s = new Solver(m);
+            s.Optimize(ref cancel);
+            Assert.Equal(Properties.Resources.errorPreFailLinear, s.GetErrMsg());
         }
 
         [Fact]

@@ -25,16 +25,31 @@ namespace QuateRia
 		/// </summary>
 		public void ClearBindings()
 		{
-			DataBindings.Clear();
+			DropBindings();
 			Text = string.Empty;
 		}
 
 		void AddBinding(Binding b)
 		{
 			b.Parse += ParseText;
-			DataBindings.Clear();
+			DropBindings();
 			DataBindings.Add(b);
 			TextSet = false;
+		}
+
+		/// <summary>
+		/// Mono leaves a removed binding hooked to this box's Validating and TextChanged events, so
+		/// it would go on writing the box's text into its old source (e.g. the previous environment's
+		/// constants). Silence it both ways before it is removed; on Windows this changes nothing.
+		/// </summary>
+		void DropBindings()
+		{
+			foreach (Binding old in DataBindings)
+			{
+				old.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+				old.ControlUpdateMode = ControlUpdateMode.Never;
+			}
+			DataBindings.Clear();
 		}
 
 		public void AddBinding(string propertyName, object dataSource, string dataMember)

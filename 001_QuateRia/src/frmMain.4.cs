@@ -901,6 +901,8 @@ public partial class frmMain : System.Windows.Forms.Form
 		private void UpdateUnits( Units uv )
 		{
 			_material.ConvertUnits( uv );
+			// Mono's bindings do not follow PropertyChanged, so the boxes are bound again.
+			DataBind();
 			txtShear_Update();
 			txtFatigue_Update();
 		}

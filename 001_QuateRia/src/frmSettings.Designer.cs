@@ -37,7 +37,7 @@ namespace QuateRia
             this.lblMechErr.AutoSize = true;
             this.lblMechErr.Location = new System.Drawing.Point(12, 15);
             this.lblMechErr.Name = "lblMechErr";
-            this.lblMechErr.Text = "Elastic constants fit tolerance:";
+            this.lblMechErr.Text = "Elastic fit tolerance:";
             // 
             // txtMechErr
             // 
@@ -51,7 +51,7 @@ namespace QuateRia
             this.lblThermErr.AutoSize = true;
             this.lblThermErr.Location = new System.Drawing.Point(12, 41);
             this.lblThermErr.Name = "lblThermErr";
-            this.lblThermErr.Text = "Thermal constants fit tolerance:";
+            this.lblThermErr.Text = "Thermal fit tolerance:";
             // 
             // txtThermErr
             // 

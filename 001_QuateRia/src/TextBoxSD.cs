@@ -25,31 +25,31 @@ namespace QuateRia
 		/// </summary>
 		public void ClearBindings()
 		{
-			DropBindings();
+			DropBindings(DataBindings);
 			Text = string.Empty;
 		}
 
 		void AddBinding(Binding b)
 		{
 			b.Parse += ParseText;
-			DropBindings();
+			DropBindings(DataBindings);
 			DataBindings.Add(b);
 			TextSet = false;
 		}
 
 		/// <summary>
-		/// Mono leaves a removed binding hooked to this box's Validating and TextChanged events, so
-		/// it would go on writing the box's text into its old source (e.g. the previous environment's
+		/// Mono leaves a removed binding hooked to its control's Validating and TextChanged events, so
+		/// it would go on writing the control's text into its old source (e.g. the previous environment's
 		/// constants). Silence it both ways before it is removed; on Windows this changes nothing.
 		/// </summary>
-		void DropBindings()
+		internal static void DropBindings(ControlBindingsCollection bindings)
 		{
-			foreach (Binding old in DataBindings)
+			foreach (Binding old in bindings)
 			{
 				old.DataSourceUpdateMode = DataSourceUpdateMode.Never;
 				old.ControlUpdateMode = ControlUpdateMode.Never;
 			}
-			DataBindings.Clear();
+			bindings.Clear();
 		}
 
 		public void AddBinding(string propertyName, object dataSource, string dataMember)

@@ -652,7 +652,7 @@ namespace QuateRia
         {
           // The old name binding is cleared first so that only one binding on Text remains. The
           // coefficient boxes go through AddBinding instead.
-          cmbLaminate.DataBindings.Clear();
+          TextBoxSD.DropBindings(cmbLaminate.DataBindings);
           cmbLaminate.DataBindings.Add(new Binding("Text", lmt, "Name"));
           txtThkStrC1.AddBinding("Text", lmt, "C1");
           txtThkStrC2.AddBinding("Text", lmt, "C2");

@@ -465,6 +465,7 @@ namespace QuateRia
 			// Only for TextBoxSD senders; any other control throws InvalidCastException.
 			TextBoxSD txtbox = (TextBoxSD)sender;
 			Variation var = null;
+			Binding varBinding = null;
 			foreach (Binding bind in txtbox.DataBindings)
 			{
 				// Reads the bound property by reflection and takes the first binding whose value
@@ -474,6 +475,7 @@ namespace QuateRia
 				if (item is Variation)
 				{
 					var = (Variation)item;
+					varBinding = bind;
 					break;
 				}
 			}
@@ -491,6 +493,13 @@ namespace QuateRia
 			input.ShowDialog(this);
 			txtbox.BackColor = oldColor;
 			txtbox.SetText(var);
+			// The dialog has set the Variation itself, so the box need not write back. Under Mono the
+			// binding cannot parse the text SetText leaves, the box fails validation and focus never
+			// leaves it, so every later click or Tab reopened this dialog.
+			varBinding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+			// Under Mono the click that opened the dialog leaves the mouse captured by the box once
+			// the dialog is closed, so the next click anywhere would go to this box again.
+			BeginInvoke(new MethodInvoker(delegate { txtbox.Capture = false; }));
 			GroupBox grpBox = txtbox.Parent as GroupBox;
 			if (grpBox != null)
 			{

@@ -8,7 +8,7 @@ using Xunit;
 namespace QuateRia.Tests
 {
     // mdata.xml shaped as MaterialXml / UniXml / WeaveXml write it, read back through MCT-Melmedex.
-    public class MelmedexTests
+    public class MelmedexTests : IDisposable
     {
         static string V(string name, double v) =>
             "<" + name + " value=\"" + v.ToString("0.00000000000000E+00", CultureInfo.InvariantCulture) + "\" />";
@@ -36,11 +36,19 @@ namespace QuateRia.Tests
             "<environment temperature=\"2.94150000000000E+02\" moisture=\"ambient\"><composite>" + props + UniFail
             + "<prefailNL exists=\"no\" /></composite>" + Cons(1, "matrix", "thermoset polymer") + Cons(2, "fiber", "carbon high") + "</environment>";
 
-        static string File(string xml)
+        readonly System.Collections.Generic.List<string> files = new System.Collections.Generic.List<string>();
+
+        string File(string xml)
         {
             string path = Path.Combine(Path.GetTempPath(), "melmedex_" + Guid.NewGuid().ToString("N") + ".xml");
             System.IO.File.WriteAllText(path, xml);
+            files.Add(path);
             return path;
+        }
+
+        public void Dispose()
+        {
+            files.ForEach(System.IO.File.Delete);
         }
 
         [Fact]

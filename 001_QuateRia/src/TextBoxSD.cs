@@ -26,6 +26,7 @@ namespace QuateRia
 		public void ClearBindings()
 		{
 			DropBindings(DataBindings);
+			Follow(null);
 			Text = string.Empty;
 		}
 
@@ -35,6 +36,23 @@ namespace QuateRia
 			DropBindings(DataBindings);
 			DataBindings.Add(b);
 			TextSet = false;
+			Follow(b);
+		}
+
+		System.ComponentModel.INotifyPropertyChanged followed;
+		System.ComponentModel.PropertyChangedEventHandler follow;
+
+		/// <summary>
+		/// Mono's bindings do not follow PropertyChanged, so a value set in code (a tied constant, a
+		/// conversion) would not reach the box; the bound property is read again when it changes.
+		/// </summary>
+		void Follow(Binding b)
+		{
+			if (followed != null) followed.PropertyChanged -= follow;
+			followed = b == null ? null : b.DataSource as System.ComponentModel.INotifyPropertyChanged;
+			if (followed == null) return;
+			follow = (s, e) => { if (e.PropertyName == b.BindingMemberInfo.BindingField) b.ReadValue(); };
+			followed.PropertyChanged += follow;
 		}
 
 		/// <summary>

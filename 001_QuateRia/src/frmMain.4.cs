@@ -308,7 +308,7 @@ public partial class frmMain : System.Windows.Forms.Form
 			System.Xml.XmlDocument xmlDoc = new System.Xml.XmlDocument();
 			
 			xmlDoc.Load(System.IO.Path.Combine(_material.Directory, MDATA_NAME));
-			System.Xml.XmlNodeList nodeList = xmlDoc.SelectNodes("MCT/temperature");
+			System.Xml.XmlNodeList nodeList = xmlDoc.SelectNodes("MCT/environment");
 			if( nodeList != null && nodeList.Count > 0) {
 				System.Text.StringBuilder sb = new System.Text.StringBuilder();
 
@@ -328,7 +328,7 @@ public partial class frmMain : System.Windows.Forms.Form
 
 				// Check final & initial error
 				foreach(System.Xml.XmlNode node in nodeList) {
-					System.Xml.XmlNode errorNode = node.SelectSingleNode("composite/error");
+					System.Xml.XmlNode errorNode = node.SelectSingleNode("solver");
 					if (errorNode != null) {
 						System.Xml.XmlNode elastics = errorNode.SelectSingleNode("elastic_constants");
 						System.Xml.XmlNode therms = errorNode.SelectSingleNode("thermal_expansion");
@@ -901,7 +901,7 @@ public partial class frmMain : System.Windows.Forms.Form
 		private void UpdateUnits( Units uv )
 		{
 			_material.ConvertUnits( uv );
-			// Mono's bindings do not follow PropertyChanged, so the boxes are bound again.
+			// Mono's environment list does not follow PropertyChanged, so the form is bound again.
 			DataBind();
 			txtShear_Update();
 			txtFatigue_Update();

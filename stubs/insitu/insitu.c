@@ -199,12 +199,24 @@ static void fit_apply(const fit_t *p, const double *z, double *f, double *m)
 	apply_law(m, p->iso);
 }
 
-/* relative residuals; the largest magnitude is returned */
+/* Constants the program accepts: positive moduli and the bounds of a positive-definite compliance
+ * that its constants check applies. */
+static int admissible(const double *c)
+{
+	double e1 = c[0], e2 = c[1], e3 = c[2], n12 = c[3], n13 = c[4], n23 = c[5];
+	if (!(e1 > 0.0 && e2 > 0.0 && e3 > 0.0 && c[6] > 0.0 && c[7] > 0.0 && c[8] > 0.0)) return 0;
+	if (n12 >= sqrt(e1 / e2) || n13 >= sqrt(e1 / e3) || n23 >= sqrt(e2 / e3)) return 0;
+	return 1.0 - n12 * n12 * e2 / e1 - n13 * n13 * e3 / e1 - n23 * n23 * e3 / e2
+		- 2.0 * n12 * n13 * n23 * e2 * e3 / (e1 * e1) > 0.0;
+}
+
+/* relative residuals; the largest magnitude is returned (NaN where a constituent is not admissible) */
 static double fit_resid(const fit_t *p, const double *z, double *r)
 {
 	double f[12], m[12], c[12], mx = 0.0;
 	int i;
 	fit_apply(p, z, f, m);
+	if (!admissible(f) || !admissible(m)) return NAN;
 	composite(p->ncons, p->fvf, p->bvf, f, m, c);
 	for (i = 0; i < p->nr; i++) {
 		r[i] = (c[p->ri[i]] - p->lam[p->ri[i]]) / p->rd[i];
@@ -338,12 +350,17 @@ int INSITU_FIT(int ncons, int kind, int mtxIso, double fvf, const double *bvf, d
 
 	while (err > tol && iter < maxIter) {
 		if (!pace(ms)) { rc = FIT_KILLED; break; }
-		/* forward-difference Jacobian */
+		/* forward-difference Jacobian (backward at the edge of the admissible constants) */
 		for (j = 0; j < p.np; j++) {
+			double h = 1e-7;
 			memcpy(zt, z, sizeof(z));
-			zt[j] += 1e-7;
-			if (isnan(fit_resid(&p, zt, rt))) { rc = FIT_NUMERIC; goto done; }
-			for (i = 0; i < p.nr; i++) J[i][j] = (rt[i] - r[i]) / 1e-7;
+			zt[j] += h;
+			if (isnan(fit_resid(&p, zt, rt))) {
+				h = -h;
+				zt[j] = z[j] + h;
+				if (isnan(fit_resid(&p, zt, rt))) { rc = FIT_NUMERIC; goto done; }
+			}
+			for (i = 0; i < p.nr; i++) J[i][j] = (rt[i] - r[i]) / h;
 		}
 		for (j = 0; j < p.np; j++) {
 			g[j] = 0.0;

@@ -200,14 +200,14 @@ static void fit_apply(const fit_t *p, const double *z, double *f, double *m)
 }
 
 /* Constants the program accepts: positive moduli and the bounds of a positive-definite compliance
- * that its constants check applies. */
+ * that its constants check applies, with a margin that survives the digits of the saved file. */
 static int admissible(const double *c)
 {
 	double e1 = c[0], e2 = c[1], e3 = c[2], n12 = c[3], n13 = c[4], n23 = c[5];
 	if (!(e1 > 0.0 && e2 > 0.0 && e3 > 0.0 && c[6] > 0.0 && c[7] > 0.0 && c[8] > 0.0)) return 0;
 	if (n12 >= sqrt(e1 / e2) || n13 >= sqrt(e1 / e3) || n23 >= sqrt(e2 / e3)) return 0;
 	return 1.0 - n12 * n12 * e2 / e1 - n13 * n13 * e3 / e1 - n23 * n23 * e3 / e2
-		- 2.0 * n12 * n13 * n23 * e2 * e3 / (e1 * e1) > 0.0;
+		- 2.0 * n12 * n13 * n23 * e2 * e3 / (e1 * e1) > 1e-3;
 }
 
 /* relative residuals; the largest magnitude is returned (NaN where a constituent is not admissible) */

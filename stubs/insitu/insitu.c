@@ -5,9 +5,11 @@
  *
  *  - In-situ fit: rule-of-mixtures micromechanics of a unidirectional tow (E11, nu12 and A11 by
  *    Voigt/Schapery, E22, G12, G23 by Reuss); a weave mixes a fill tow, a warp tow (turned 90
- *    degrees) and the matrix pocket (in-plane by Voigt, through the thickness by Reuss).
- *    Levenberg-Marquardt least squares on the fiber and matrix constants from the given start,
- *    until the largest relative residual is within the tolerance or the iteration limit.
+ *    degrees) and the matrix pocket (in-plane by their averaged plane-stress stiffnesses, through
+ *    the thickness by Reuss). Levenberg-Marquardt least squares on the fiber and matrix constants
+ *    from the given start, kept to admissible constituents (a step that leaves them holds the
+ *    Poisson ratios it raises), until the largest relative residual is within the tolerance or
+ *    the iteration limit.
  *    Each iteration is paced (INSITU_ITER_MS milliseconds, default 50) so that progress and
  *    cancel can be followed as with the real solver, whose iterations are unit-cell analyses.
  *  - WEAVE_DAMAGE_STATE: the same mixture rules with degraded constituents; the harness count,
@@ -98,32 +100,37 @@ static void tow_in_fabric(const ud_t *t, int warp, double *p)
 	p[9] = t->a2; p[10] = t->a1; p[11] = t->a2;
 }
 
-/* In-plane (11, 22, 12 and the Poisson ratios) by Voigt, through the thickness by Reuss. */
+/* In-plane by averaging the plane-stress stiffnesses of the regions (a laminate of fill, warp and
+ * pocket), through the thickness by Reuss (moduli) and Voigt (Poisson ratios, alpha33). */
 static void weave_mix(const double *fill, const double *warp, const double *pock, const double *bvf, double *c)
 {
 	const double *r[3] = { fill, warp, pock };
 	double v[3] = { bvf[0], bvf[1], 1.0 - bvf[0] - bvf[1] };
-	static const int voigt[] = { 0, 1, 3, 4, 5, 6 };
+	double a11 = 0.0, a22 = 0.0, a12 = 0.0, n1 = 0.0, n2 = 0.0, det;
 	static const int reuss[] = { 2, 7, 8 };
 	int i, k;
-	for (i = 0; i < 6; i++) {
-		int j = voigt[i];
-		c[j] = 0.0;
-		for (k = 0; k < 3; k++) c[j] += v[k] * r[k][j];
+	c[4] = c[5] = c[6] = c[11] = 0.0;
+	for (k = 0; k < 3; k++) {
+		const double *q = r[k];
+		double d = 1.0 - q[3] * q[3] * q[1] / q[0];
+		double q11 = q[0] / d, q22 = q[1] / d, q12 = q[3] * q[1] / d;
+		a11 += v[k] * q11; a22 += v[k] * q22; a12 += v[k] * q12;
+		n1 += v[k] * (q11 * q[9] + q12 * q[10]);
+		n2 += v[k] * (q12 * q[9] + q22 * q[10]);
+		c[4] += v[k] * q[4]; c[5] += v[k] * q[5]; c[6] += v[k] * q[6]; c[11] += v[k] * q[11];
 	}
+	det = a11 * a22 - a12 * a12;
+	c[0] = det / a22;
+	c[1] = det / a11;
+	c[3] = a12 / a22;
+	c[9] = (a22 * n1 - a12 * n2) / det;
+	c[10] = (a11 * n2 - a12 * n1) / det;
 	for (i = 0; i < 3; i++) {
 		int j = reuss[i];
 		double s = 0.0;
 		for (k = 0; k < 3; k++) s += v[k] / r[k][j];
 		c[j] = 1.0 / s;
 	}
-	for (i = 0; i < 2; i++) {
-		double s = 0.0;
-		for (k = 0; k < 3; k++) s += v[k] * r[k][i] * r[k][9 + i];
-		c[9 + i] = s / c[i];
-	}
-	c[11] = 0.0;
-	for (k = 0; k < 3; k++) c[11] += v[k] * r[k][11];
 }
 
 /* composite constants of the undamaged material from fiber and matrix */
@@ -224,6 +231,22 @@ static double fit_resid(const fit_t *p, const double *z, double *r)
 		if (fabs(r[i]) > mx) mx = fabs(r[i]);
 	}
 	return mx;
+}
+
+/* A step that makes a constituent inadmissible holds the Poisson ratios it raises in that
+ * constituent, so that the fit can go on along the bound; 0 when there is none to hold. */
+static int hold_bound(const fit_t *p, const double *z, const double *d, int *held)
+{
+	double f[12], m[12];
+	int j, n = 0;
+	if (p->kind != 1) return 0;
+	fit_apply(p, z, f, m);
+	for (j = 0; j < p->np; j++)
+		if (!held[j] && p->ps[j] > 0.0 && d[j] > 0.0 && !admissible(p->pc[j] ? m : f)) {
+			held[j] = 1;
+			n++;
+		}
+	return n;
 }
 
 static double sumsq(int n, const double *r)
@@ -376,14 +399,21 @@ int INSITU_FIT(int ncons, int kind, int mtxIso, double fvf, const double *bvf, d
 			for (j = 0; j < p.np; j++) if (A[j * p.np + j] > dmax) dmax = A[j * p.np + j];
 			lambda = 1e-3 * (dmax > 0.0 ? dmax : 1.0);
 		}
-		int accepted = 0;
+		int accepted = 0, held[MAXP] = { 0 };
 		for (k = 0; k < 30 && !accepted; k++) {
 			double M[MAXP * MAXP], ng[MAXP], e;
 			memcpy(M, A, sizeof(double) * p.np * p.np);
 			for (j = 0; j < p.np; j++) { M[j * p.np + j] += lambda; ng[j] = -g[j]; }
+			for (j = 0; j < p.np; j++) {
+				if (!held[j]) continue;
+				for (i = 0; i < p.np; i++) M[j * p.np + i] = M[i * p.np + j] = 0.0;
+				M[j * p.np + j] = 1.0;
+				ng[j] = 0.0;
+			}
 			if (cholesky_solve(p.np, M, ng, d)) {
 				for (j = 0; j < p.np; j++) zt[j] = z[j] + d[j];
 				e = fit_resid(&p, zt, rt);
+				if (isnan(e) && hold_bound(&p, zt, d, held)) continue;
 				if (!isnan(e) && sumsq(p.nr, rt) < cost) {
 					memcpy(z, zt, sizeof(z));
 					memcpy(r, rt, sizeof(r));
@@ -628,7 +658,10 @@ int INSITU_FATIGUE(int n, const double *s, const double *life, const double *f, 
 			}
 			lambda *= 4.0;
 		}
-		if (!accepted) break;
+		if (!accepted) {
+			if (tries < 30) it++;   /* the last, negligible step was taken */
+			break;
+		}
 	}
 	double e1 = 0.0;
 	for (i = 0; i < n; i++) {

@@ -179,7 +179,10 @@ namespace QuateRia
 				var control = (sender as Binding).Control as TextBoxSD;
 				if (control.TextSet)
 				{
-					// nothing to do - the text box just set the binding to the point where the Value is the same as the display
+					// The text box just showed the bound Variation, which is handed back as it is (a
+					// string left here fails the conversion under Mono, and the box its validation).
+					var binding = (Binding)sender;
+					e.Value = binding.DataSource.GetType().GetProperty(binding.BindingMemberInfo.BindingField).GetValue(binding.DataSource, null);
 				}
 				else
 				{

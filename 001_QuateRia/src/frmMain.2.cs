@@ -373,7 +373,7 @@ namespace QuateRia
 				textBoxes.AddRange(remainingMatrixTb);
 			}
 			#region onset GUI
-			// With BoeMat set, every box in the list becomes read-only and is edited only through
+			// With LanraDor set, every box in the list becomes read-only and is edited only through
 			// the variability dialog opened on Enter or Click.
 			if (_material != null && Program.LanraDor)
 			{
@@ -465,7 +465,6 @@ namespace QuateRia
 			// Only for TextBoxSD senders; any other control throws InvalidCastException.
 			TextBoxSD txtbox = (TextBoxSD)sender;
 			Variation var = null;
-			Binding varBinding = null;
 			foreach (Binding bind in txtbox.DataBindings)
 			{
 				// Reads the bound property by reflection and takes the first binding whose value
@@ -475,7 +474,6 @@ namespace QuateRia
 				if (item is Variation)
 				{
 					var = (Variation)item;
-					varBinding = bind;
 					break;
 				}
 			}
@@ -493,10 +491,6 @@ namespace QuateRia
 			input.ShowDialog(this);
 			txtbox.BackColor = oldColor;
 			txtbox.SetText(var);
-			// The dialog has set the Variation itself, so the box need not write back. Under Mono the
-			// binding cannot parse the text SetText leaves, the box fails validation and focus never
-			// leaves it, so every later click or Tab reopened this dialog.
-			varBinding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
 			// Under Mono the click that opened the dialog leaves the mouse captured by the box once
 			// the dialog is closed, so the next click anywhere would go to this box again.
 			BeginInvoke(new MethodInvoker(delegate { txtbox.Capture = false; }));

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace QuateRia.Tests
 {
-    // The de_DE, ja_JP and zh_CN packs against en_US, and the translated menus of frmMain.
+    // The de_DE, ja_JP and zh_CN packs against en_US, and the translated menus of frmMain and the dialogs.
     public class LanguagePackTests
     {
         static Dictionary<string, object> Entries(string pack)
@@ -57,6 +57,9 @@ namespace QuateRia.Tests
             // Layout and symbols fall back to the neutral resources.
             Assert.Equal(rm.GetObject("$this.ClientSize", CultureInfo.InvariantCulture), rm.GetObject("$this.ClientSize", ci));
             Assert.Equal(rm.GetString("notrans_lblLaminaE11.Text", CultureInfo.InvariantCulture), rm.GetString("notrans_lblLaminaE11.Text", ci));
+            // The dialogs and the onset panel have their own satellites too.
+            foreach (System.Type form in new[] { typeof(AddEnv), typeof(frmSettings), typeof(frmLaminate), typeof(About), typeof(onsetGeneral), typeof(variabilityInput), typeof(frmXYPlot) })
+                Assert.True(new ComponentResourceManager(form).GetResourceSet(ci, true, false) != null, form.Name + " has no " + culture + " satellite");
         }
     }
 }

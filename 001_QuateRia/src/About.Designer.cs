@@ -24,6 +24,7 @@ namespace QuateRia
 
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(About));
             this.picAbout = new System.Windows.Forms.PictureBox();
             this.lblProduct = new System.Windows.Forms.Label();
             this.lblVersion = new System.Windows.Forms.Label();
@@ -53,6 +54,7 @@ namespace QuateRia
             this.lblVersion.Location = new System.Drawing.Point(120, 36);
             this.lblVersion.Name = "lblVersion";
             this.lblVersion.Size = new System.Drawing.Size(300, 20);
+            resources.ApplyResources(this.lblVersion, "lblVersion");
             // 
             // lblCopyright
             // 
@@ -72,7 +74,7 @@ namespace QuateRia
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 23);
             this.btnOK.TabIndex = 0;
-            this.btnOK.Text = "OK";
+            resources.ApplyResources(this.btnOK, "btnOK");
             this.btnOK.UseVisualStyleBackColor = true;
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
@@ -94,7 +96,7 @@ namespace QuateRia
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "About";
+            resources.ApplyResources(this, "$this");
             ((System.ComponentModel.ISupportInitialize)(this.picAbout)).EndInit();
             this.ResumeLayout(false);
         }

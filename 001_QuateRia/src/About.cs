@@ -14,7 +14,7 @@ namespace QuateRia
             InitializeComponent();
             this.picAbout.Image = Properties.Resources.about;
             this.lblProduct.Text = Properties.Resources.notrans_version;
-            this.lblVersion.Text = "Version " + Assembly.GetExecutingAssembly().GetName().Version.ToString();
+            this.lblVersion.Text = string.Format(this.lblVersion.Text, Assembly.GetExecutingAssembly().GetName().Version.ToString());
             this.lblCopyright.Text = Properties.Resources.copyright;
             this.lblLegal.Text = Properties.Resources.msgAboutLegal;
         }

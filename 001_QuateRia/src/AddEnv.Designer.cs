@@ -24,6 +24,7 @@ namespace QuateRia
 
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AddEnv));
             this.lblTemp = new System.Windows.Forms.Label();
             this.txtTemp = new System.Windows.Forms.TextBox();
             this.lblMoisture = new System.Windows.Forms.Label();
@@ -39,7 +40,7 @@ namespace QuateRia
             this.lblTemp.AutoSize = true;
             this.lblTemp.Location = new System.Drawing.Point(12, 15);
             this.lblTemp.Name = "lblTemp";
-            this.lblTemp.Text = "Temperature:";
+            resources.ApplyResources(this.lblTemp, "lblTemp");
             // 
             // txtTemp
             // 
@@ -53,7 +54,7 @@ namespace QuateRia
             this.lblMoisture.AutoSize = true;
             this.lblMoisture.Location = new System.Drawing.Point(12, 42);
             this.lblMoisture.Name = "lblMoisture";
-            this.lblMoisture.Text = "Moisture:";
+            resources.ApplyResources(this.lblMoisture, "lblMoisture");
             // 
             // cmbMoisture
             // 
@@ -68,7 +69,7 @@ namespace QuateRia
             this.lblCopy.AutoSize = true;
             this.lblCopy.Location = new System.Drawing.Point(12, 69);
             this.lblCopy.Name = "lblCopy";
-            this.lblCopy.Text = "Copy from:";
+            resources.ApplyResources(this.lblCopy, "lblCopy");
             // 
             // cmbCopy
             // 
@@ -93,7 +94,7 @@ namespace QuateRia
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
             this.btnCancel.TabIndex = 4;
-            this.btnCancel.Text = "Cancel";
+            resources.ApplyResources(this.btnCancel, "btnCancel");
             this.btnCancel.UseVisualStyleBackColor = true;
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
@@ -117,7 +118,7 @@ namespace QuateRia
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "Environment";
+            resources.ApplyResources(this, "$this");
             this.ResumeLayout(false);
             this.PerformLayout();
         }

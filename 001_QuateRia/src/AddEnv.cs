@@ -22,7 +22,7 @@ namespace QuateRia
             this.Canceled = true;
             this.Moisture = string.Empty;
             this.CopyMoisture = string.Empty;
-            this.lblTemp.Text = string.Format("Temperature ({0}):", tempLabel);
+            this.lblTemp.Text = string.Format(this.lblTemp.Text, tempLabel);
 
             // The list order follows MaterialEnvironment.MoistureContent.
             this.cmbMoisture.Items.Add(Properties.Resources.msgAmbient);

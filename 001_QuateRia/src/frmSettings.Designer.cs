@@ -24,6 +24,7 @@ namespace QuateRia
 
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmSettings));
             this.lblMechErr = new System.Windows.Forms.Label();
             this.txtMechErr = new System.Windows.Forms.TextBox();
             this.lblThermErr = new System.Windows.Forms.Label();
@@ -37,7 +38,7 @@ namespace QuateRia
             this.lblMechErr.AutoSize = true;
             this.lblMechErr.Location = new System.Drawing.Point(12, 15);
             this.lblMechErr.Name = "lblMechErr";
-            this.lblMechErr.Text = "Elastic fit tolerance:";
+            resources.ApplyResources(this.lblMechErr, "lblMechErr");
             // 
             // txtMechErr
             // 
@@ -51,7 +52,7 @@ namespace QuateRia
             this.lblThermErr.AutoSize = true;
             this.lblThermErr.Location = new System.Drawing.Point(12, 41);
             this.lblThermErr.Name = "lblThermErr";
-            this.lblThermErr.Text = "Thermal fit tolerance:";
+            resources.ApplyResources(this.lblThermErr, "lblThermErr");
             // 
             // txtThermErr
             // 
@@ -66,7 +67,7 @@ namespace QuateRia
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 23);
             this.btnOK.TabIndex = 2;
-            this.btnOK.Text = "OK";
+            resources.ApplyResources(this.btnOK, "btnOK");
             this.btnOK.UseVisualStyleBackColor = true;
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
@@ -76,7 +77,7 @@ namespace QuateRia
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
             this.btnCancel.TabIndex = 3;
-            this.btnCancel.Text = "Cancel";
+            resources.ApplyResources(this.btnCancel, "btnCancel");
             this.btnCancel.UseVisualStyleBackColor = true;
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
@@ -98,7 +99,7 @@ namespace QuateRia
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "Settings";
+            resources.ApplyResources(this, "$this");
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -38,9 +38,9 @@ namespace QuateRia.Tests
             return m;
         }
 
-        static Uni NewUni()
+        internal static Uni NewUni(Uni into = null)
         {
-            var m = Prepare(new Uni(), new double[] { 1.4e11, 9e9, 0, 0.3, 0, 0.45, 5e9, 0, 0, -2e-7, 3e-5, 0 });
+            var m = Prepare(into ?? new Uni(), new double[] { 1.4e11, 9e9, 0, 0.3, 0, 0.45, 5e9, 0, 0, -2e-7, 3e-5, 0 });
             m.FVF = (Variation)0.6;
             return m;
         }

@@ -88,7 +88,7 @@ public partial class frmMain : System.Windows.Forms.Form
 			}
 				
 			lblStatus.Text = _isCanceled ? QuateRia.Properties.Resources.errorOptimizationFailure : "";
-			IsOptimized = _isCanceled;
+			IsOptimized = ! _isCanceled;
 			// IsFileOpened applies to a single run. The open handler sets it just before calling
 			// this method.
 			IsFileOpened = false;

@@ -303,6 +303,8 @@ namespace QuateRia
                     }
                     else
                     {
+                        // The fill box's handler took the warp box off its binding while balanced.
+                        txtWarpTowVolumeFraction.AddBinding("Text", weave, "WarpVF");
                         foreach (var environ in _material.Environs)
                         {
                             environ.Constants.Lamina.law = MaterialConstants.Elastic.Law.Ortho;

@@ -76,19 +76,19 @@ namespace QuateRia.Tests
                 + V("NS11U", 4.5e8) + V("S12U", 8e7) + "</failcoeffs><prefailNL exists=\"no\" /></composite>"
                 + Cons(1, "matrixpocket", null) + Cons(2, "fill", "composite", Cons(1, "fill_matrix", "thermoset polymer") + Cons(2, "fill_fiber", "glass"))
                 + Cons(3, "warp", "composite") + Cons(4, "interface", null) + "</environment>";
-            Func<string, string> tow = n => "<ncons value=\"2\" />" + V("VF", 0.3)
+            Func<string, double, string> tow = (n, f) => "<ncons value=\"2\" />" + V("VF", 0.3)
                 + Cons(1, n + "_matrix", "thermoset polymer", "<ncons value=\"1\" />" + V("degradation", 0.1) + V("VF", 0.35))
-                + Cons(2, n + "_fiber", "glass", "<ncons value=\"1\" />" + V("degradation", 0.01) + V("VF", 0.65));
+                + Cons(2, n + "_fiber", "glass", "<ncons value=\"1\" />" + V("degradation", 0.01) + V("VF", f));
             string xml = "<?xml version=\"1.0\" encoding=\"utf-8\" standalone=\"yes\"?><MCT material=\"weave\" version=\"6.0\"><composite>"
                 + V("density", 1900) + "<ncons value=\"3\" /><nharness value=\"5\" /><unitcell value=\"0\" />" + V("tref", 450) + V("plyt", 2e-4) + "</composite>"
-                + Cons(1, "matrixpocket", null, "<ncons value=\"1\" />" + V("VF", 0.4)) + Cons(2, "fill", "composite", tow("fill"))
-                + Cons(3, "warp", "composite", tow("warp")) + Cons(4, "interface", null, "<ncons value=\"1\" />" + V("VF", 0))
+                + Cons(1, "matrixpocket", null, "<ncons value=\"1\" />" + V("VF", 0.4)) + Cons(2, "fill", "composite", tow("fill", 0.65))
+                + Cons(3, "warp", "composite", tow("warp", 0.55)) + Cons(4, "interface", null, "<ncons value=\"1\" />" + V("VF", 0))
                 + env(294.15, "ambient") + env(394.15, "wet") + "</MCT>";
 
             MaterialFile mf = new MaterialFile(File(xml));
             Assert.True(mf.IsWeaves);
             Assert.Equal(5, mf.NHarness);
-            Assert.Equal(0.65 * (0.3 + 0.3), mf.Fvf, 12);
+            Assert.Equal(0.65 * 0.3 + 0.55 * 0.3, mf.Fvf, 12);
             Assert.Equal(2, mf.Envs.Count);
             Assert.Equal(0, mf.Envs[0].MoistToInt());
             Assert.Equal(2, mf.Envs[1].MoistToInt());

@@ -510,9 +510,9 @@ namespace MCT_Melmedex
                 throw new ApplicationException(string.Format(Properties.Resources.errorDoubleConversion, "'" + warpBvf.Attributes["value"].Value + "'", "'MCT/warp/BVF'"));
             }
 
-            // Fiber volume fraction of the weave is the fill fiber fraction times the sum of the
-            // fill and warp bundle fractions. For example 0.7 * (0.3 + 0.3) = 0.42.
-            this.Fvf = fevf * (wevf + wewf);
+            // Fiber volume fraction of the weave is each bundle's fiber fraction times its bundle
+            // fraction, summed. For example 0.7 * 0.3 + 0.6 * 0.3 = 0.39.
+            this.Fvf = fevf * wevf + fewf * wewf;
         }
 
         private void UniGeom(XmlNode parent)
@@ -553,7 +553,7 @@ namespace MCT_Melmedex
                 }
             }
             catch { }
-            throw new ApplicationException(string.Format(Properties.Resources.errorDoubleConversion, constName));
+            throw new ApplicationException(string.Format(Properties.Resources.errorMissingElement, string.Empty, "'" + constName + "'", "'" + mct.Name + "'"));
         }
 
         public void ChangeTemp(int indexOfTemp)
@@ -700,7 +700,7 @@ namespace MCT_Melmedex
                 // Padding right-aligns the temperature text toward a line of about textWidth
                 // characters. PadLeft leaves the string unchanged when the requested width is
                 // smaller than its length.
-                constString.Append(matTemp.PadLeft(textWidth-constString.Length-matTemp.Length));
+                constString.Append(matTemp.PadLeft(textWidth-constString.Length));
             }
             mstring.Append(constString.ToString() + Environment.NewLine + Environment.NewLine);
 

@@ -151,9 +151,8 @@ namespace QuateRia
             XmlNode root = xdoc.SelectSingleNode("HPFAMatDB");
 
             bool found = false;
-            // Starts one below 9000 so the first id handed out is 9000, not the 9001 that
-            // BuildMatDBXml would use.
-            int maxID = 8999;
+            // As in BuildMatDBXml, the first id handed out is 9001.
+            int maxID = 9000;
             foreach (XmlNode node in root.ChildNodes)
             {
                 try

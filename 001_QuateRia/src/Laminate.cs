@@ -73,6 +73,7 @@ namespace QuateRia
 			var plot = new frmXYPlot(tp, sSnom);
 			plot.SetTitles("TP","S/Snom");
 			plot.ShowDialog();
+			plot.Dispose();
 		}
 	}
 }

@@ -477,7 +477,7 @@ namespace QuateRia
     /// <param name="moist">the moisture condition of the new environment</param>
     /// <param name="copyFromMoist">the moisture condition of the environment to copy from</param>
     /// <param name="temp">the temperature of the new environment</param>
-    /// <returns>false if the environment already exists in the Environ List</returns>
+    /// <returns>false if the environment already exists in the Environ List or none has the copy moisture</returns>
     public bool CopyEnvironment(string moist, string copyFromMoist, double temp)
     {
       // The source is the last environment whose moisture matches copyFromMoist, at any
@@ -516,7 +516,7 @@ namespace QuateRia
         Environs.Add(newEnv);
         CurrentEnviron = newEnv;
       }
-      return true;
+      return copyEnv != null;
     }
 
     /// <summary>

@@ -84,7 +84,7 @@ namespace QuateRia
 					,fileName, "'temperature'"));
 			}
 			XmlNode nconsNode = mctNode.SelectSingleNode("composite/ncons");
-			if(nconsNode == null) {
+			if(nconsNode == null || nconsNode.Attributes["value"] == null) {
 				throw new ApplicationException(String.Format(QuateRia.Properties.Resources.erorrNconsMissingInMdata
 					,fileName, "'ncons'"));
 			}

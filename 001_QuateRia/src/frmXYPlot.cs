@@ -153,6 +153,7 @@ namespace QuateRia
                 // The point is the top-left corner of the 3x3 dot, not its centre.
                 grp.DrawEllipse(pen, new Rectangle(_points[i].X, _points[i].Y, 3, 3 ));
             }
+            pen.Dispose();
 
             // These labels show the first and last data values, not the axis minimum and maximum.
             // Each label is placed beside its own point.

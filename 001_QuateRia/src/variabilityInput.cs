@@ -60,6 +60,8 @@ namespace QuateRia {
             int curY = 0;    // The current vertical positioning of the controls in the panel.
 
             // Drops the previous distribution's rows before building new ones.
+            for (int i = pnlDist.Controls.Count - 1; i >= 0; i--)
+                pnlDist.Controls[i].Dispose();
             pnlDist.Controls.Clear();
 
             foreach (Distribution.Parameter p in dist.Parameters) {

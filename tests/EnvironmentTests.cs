@@ -48,6 +48,9 @@ namespace QuateRia.Tests
             Assert.NotEqual(ambient.GetId(), dry.GetId());
             dry.Constants.Lamina.E11 = 1.2e11;
             Assert.Equal(1.4e11, ambient.Constants.Lamina.E11.Value);
+            dry.Constants.Lamina.E22.Weibull2.ShapeParam = 12;
+            Assert.Equal(0.0, ambient.Constants.Lamina.E22.Weibull2.ShapeParam);
+            Assert.NotSame(ambient.Constants.Lamina.E22.Gaussian, dry.Constants.Lamina.E22.Gaussian);
             Assert.False(m.CopyEnvironment(Properties.Resources.msgDry, source, 400));
             Assert.Equal(3, m.Environs.Count);
         }

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -36,6 +39,101 @@ namespace QuateRia.Tests
             box.Text = text;
             typeof(Control).GetMethod("OnValidating", Flags).Invoke(box, new object[] { new CancelEventArgs() });
             typeof(Control).GetMethod("OnValidated", Flags).Invoke(box, new object[] { EventArgs.Empty });
+        }
+
+        // Closes every other window (a message box) as it opens and counts them.
+        static System.Windows.Forms.Timer CloseOthers(Form form, List<string> seen)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                {
+                    seen.Add(f.Text);
+                    f.Close();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        // Runs the body on a shown Uni form under a decimal-comma culture.
+        static void German(Action<frmMain> body)
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            using (var form = new frmMain())
+            {
+                form.Show();
+                Call(form, "mnuMain_File_New_Uni_Click", null, EventArgs.Empty);
+                System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                try
+                {
+                    body(form);
+                }
+                finally
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                }
+            }
+        }
+
+        [Fact]
+        public void DecimalCommaPointsSplitOnBlanks()
+        {
+            var seen = new List<string>();
+            German(form =>
+            {
+                using (CloseOthers(form, seen))
+                {
+                    ((TextBox)Get(form, "txtFatigueData")).Text = "1,5E8\t1000 10\t0,1\t0";
+                    var fatigue = (List<FatigueDataPoint>)Call(form, "GetFatigueDataPoints");
+                    ((TextBox)Get(form, "txtShear")).Text = "5,5E7 0,01\n6E7\t0,02";
+                    var shear = (List<StressStrainPoint>)Call(form, "GetStressStrainPoints");
+
+                    Assert.Empty(seen);
+                    Assert.Equal(new[] { 1.5e8, 1000, 10, 0.1, 0 }, new[] { fatigue[0].s, fatigue[0].n, fatigue[0].f, fatigue[0].r, fatigue[0].theta });
+                    Assert.Equal(new[] { 0.01, 0.02 }, shear.Select(p => p.eps));
+                    Assert.Equal(6e7, shear[1].sig);
+                }
+            });
+        }
+
+        [Fact]
+        public void SavedFileErrorsAreReadInvariantUnderDecimalComma()
+        {
+            var seen = new List<string>();
+            string dir = Path.Combine(Path.GetTempPath(), "errcheck-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "mdata.xml"), "<MCT><environment><solver>"
+                + "<elastic_constants initial=\"1.50000000000000E-01\" final=\"1.50000000000000E-03\" />"
+                + "<thermal_expansion initial=\"2.00000000000000E-01\" final=\"5.00000000000000E-03\" /></solver></environment></MCT>");
+            try
+            {
+                German(form =>
+                {
+                    ((Material)Get(form, "_material")).Directory = dir;
+                    using (CloseOthers(form, seen))
+                        Call(form, "CheckErrorsInSavedFile");
+                    Assert.Empty(seen);
+                });
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void EmptyLaminateListLeavesBoxesUnbound()
+        {
+            using (var form = new frmMain())
+            {
+                form.Show();
+                Call(form, "mnuMain_File_New_Uni_Click", null, EventArgs.Empty);
+                Call(form, "DataBindLaminate", (Laminate)null);
+                Call(form, "cmbLaminate_SelectedIndexChanged", null, EventArgs.Empty);
+                Assert.Empty(((Control)Get(form, "txtThkStrC1")).DataBindings);
+            }
         }
 
         [Fact]

@@ -31,5 +31,30 @@ namespace QuateRia.Tests
                 Assert.Equal(0.0, parent.Lamina.E22.Value);
             }
         }
+
+        // After the variability dialog the box shows its Variation with SetText; the range stays
+        // while the text is unchanged, and a value typed afterwards is taken.
+        [Fact]
+        public void TypedValueAfterSetTextReachesSource()
+        {
+            var c = new MaterialConstants();
+            c.Lamina.E22 = new Variation(5000, 4000, 6000);
+            using (var form = new Form())
+            {
+                var box = new TextBoxSD();
+                form.Controls.Add(box);
+                var handle = box.Handle;
+                box.AddBinding("Text", c.Lamina, "E22");
+                var validating = typeof(Control).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic);
+
+                box.SetText(c.Lamina.E22);
+                validating.Invoke(box, new object[] { new CancelEventArgs() });
+                Assert.Equal(4000.0, c.Lamina.E22.Min);
+
+                box.Text = "7777";
+                validating.Invoke(box, new object[] { new CancelEventArgs() });
+                Assert.Equal(7777.0, c.Lamina.E22.Value);
+            }
+        }
     }
 }

@@ -91,6 +91,14 @@ namespace QuateRia.Tests
             Near(5e4 / 2.5, e.G12.Value);
             Near(8e3, e.E33.Value);
             Near(2e-5, e.A22.Value);
+
+            // Each slot takes its own value; the law ties them again afterwards.
+            e.SetNominal(new[] { 6e4, 7e4, 9e3, 0.2, 0.3, 0.4, 0, 5e3, 6e3, 1e-5, 2e-5, 3e-5 }, true);
+            Assert.Equal(6e4, e.E11.Value);
+            Assert.Equal(0.3, e.nu13.Value);
+            Assert.Equal(5e3, e.G13.Value);
+            Assert.Equal(1e-5, e.A11.Value);
+            Assert.Equal(6e4, e.GetNominal()[1]);
         }
 
         [Fact]

@@ -172,15 +172,14 @@ namespace QuateRia
                         elastic[8] = (Variation)elastic[7].Clone();
                         elastic[10] = (Variation)elastic[9].Clone();
                         break;
-                    // Here references are assigned, not clones. E22 and E11 (likewise nu23/nu13,
-                    // G23/G13, A22/A11) become the same Variation object, and a Value change
-                    // through one index shows in the other. G12 is derived from E22 and nu12.
+                    // Isotropic in the 12 plane: E22 = E11, nu23 = nu13, G23 = G13, A22 = A11,
+                    // cloned so each index keeps its own object. G12 is derived from E22 and nu12.
                     case Law.Trans12:
-                        elastic[1] = elastic[0];
-                        elastic[5] = elastic[4];
-                        elastic[8] = elastic[7];
+                        elastic[1] = (Variation)elastic[0].Clone();
+                        elastic[5] = (Variation)elastic[4].Clone();
+                        elastic[8] = (Variation)elastic[7].Clone();
                         elastic[6] = CalcShear(elastic[1], elastic[3]);
-                        elastic[10] = elastic[9];
+                        elastic[10] = (Variation)elastic[9].Clone();
                         break;
                     // Isotropic in the 23 plane: E33 = E22, nu13 = nu12, G13 = G12, A33 = A22. G23
                     // = E22 / (2(1 + nu23)).
@@ -475,8 +474,7 @@ namespace QuateRia
             public void SetNominal(double[] vals,bool change_min_max)
             {
                 // vals needs at least 12 entries, or indexing throws. Neither the law nor any
-                // notification runs here. Under Trans12 the paired indices share one object, so
-                // the later index wins; for example, E11 ends up with vals[1].
+                // notification runs here.
                 int count = 0;
                 foreach (Variation v in this.elastic)
                 {

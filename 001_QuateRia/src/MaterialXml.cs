@@ -279,8 +279,8 @@ namespace QuateRia
             elem.AppendChild(VariableElement("CTE22", props.A22, false));
             elem.AppendChild(VariableElement("CTE33", props.A33, false));
             if(Program.LanraDor && this is UniXml && elasticType == 2) {
-                matel.AppendChild(VariableElement("gammaT", props.gammaT, false));
-                matel.AppendChild(VariableElement("gammaC", props.gammaC, false));
+                elem.AppendChild(VariableElement("gammaT", props.gammaT, false));
+                elem.AppendChild(VariableElement("gammaC", props.gammaC, false));
             }
             matel.ReplaceChild(elem, matel.SelectSingleNode("./props[@set='" + set.ToString() + "']"));
         }

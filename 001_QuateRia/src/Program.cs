@@ -107,7 +107,7 @@ namespace QuateRia
             foreach (string d in dirs)
             {
                 c++;
-                string file = System.IO.Path.Combine(dir, d);
+                string file = d;
                 file = System.IO.Path.Combine(file, "mdata.xml");
                 if (System.IO.File.Exists(file))
                 {
@@ -127,6 +127,7 @@ namespace QuateRia
                 }
             }
             logsw.Close();
+            f.Close();
         }
 
         static private void UpdateMaterial(string mdata)

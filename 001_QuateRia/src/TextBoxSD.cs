@@ -12,9 +12,9 @@ namespace QuateRia
 		delegate void Formatter(object o, ConvertEventArgs e);
 
 		/// <summary>
-		/// This is set by SetText and cleared only when a new binding is added. While it is true,
-		/// ParseText leaves a bound Variation alone instead of rebuilding it from the rounded
-		/// display text.
+		/// This is set by SetText and cleared only when a new binding is added. While it is true and
+		/// the box still shows the set value, ParseText leaves a bound Variation alone instead of
+		/// rebuilding it from the rounded display text; typed text is parsed.
 		/// </summary>
 		bool TextSet = false;	// prevents binding from parsing valid output
 
@@ -177,12 +177,13 @@ namespace QuateRia
 			if (e.DesiredType == typeof(Variation))
 			{
 				var control = (sender as Binding).Control as TextBoxSD;
-				if (control.TextSet)
+				var binding = (Binding)sender;
+				var shown = (Variation)binding.DataSource.GetType().GetProperty(binding.BindingMemberInfo.BindingField).GetValue(binding.DataSource, null);
+				if (control.TextSet && (string)e.Value == FormatDouble(shown.Value))
 				{
-					// The text box just showed the bound Variation, which is handed back as it is (a
+					// The text box still shows the bound Variation, which is handed back as it is (a
 					// string left here fails the conversion under Mono, and the box its validation).
-					var binding = (Binding)sender;
-					e.Value = binding.DataSource.GetType().GetProperty(binding.BindingMemberInfo.BindingField).GetValue(binding.DataSource, null);
+					e.Value = shown;
 				}
 				else
 				{

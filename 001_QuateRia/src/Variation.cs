@@ -57,6 +57,16 @@ namespace QuateRia
 			Parameters.Find(p => p.DisplayName == name).Value = val;
 		}
 		public abstract object Clone();
+
+		/// <summary>
+		/// MemberwiseClone with its own copies of the parameters, for the subclasses' Clone.
+		/// </summary>
+		protected Distribution CloneWithParameters()
+		{
+			var copy = (Distribution)MemberwiseClone();
+			copy.Parameters = Parameters.ConvertAll(p => (Parameter)p.Clone());
+			return copy;
+		}
 	}
 
 	/// <summary>
@@ -82,7 +92,7 @@ namespace QuateRia
 		}
 		public override object Clone()
 		{
-			return MemberwiseClone();
+			return CloneWithParameters();
 		}
 		public override string DisplayName { get { return Properties.Resources.msgNormal; } }
 		public override string XmlTagName { get { return "normal"; } }
@@ -115,7 +125,7 @@ namespace QuateRia
 		}
 		public override object Clone()
 		{
-			return MemberwiseClone();
+			return CloneWithParameters();
 		}
 		public override string DisplayName { get { return Properties.Resources.msgTruncatedNormal; } }
 		public override string XmlTagName { get { return "truncatednormal"; } }
@@ -144,7 +154,7 @@ namespace QuateRia
 		}
 		public override object Clone()
 		{
-			return MemberwiseClone();
+			return CloneWithParameters();
 		}
 		/// <summary>
 		/// The resource text takes the distribution name as a format argument.
@@ -173,7 +183,7 @@ namespace QuateRia
 		}
 		public override object Clone()
 		{
-			return MemberwiseClone();
+			return CloneWithParameters();
 		}
 		public override string DisplayName { get { return string.Format(Properties.Resources.msgThreeParameterWeibull, "Weibull"); } }
 		public override string XmlTagName { get { return "weibull3"; } }
@@ -202,7 +212,7 @@ namespace QuateRia
 		}
 		public override object Clone()
 		{
-			return MemberwiseClone();
+			return CloneWithParameters();
 		}
 		/// <summary>
 		/// Unlike the other distributions, this display name is the same in every language.
@@ -221,6 +231,7 @@ namespace QuateRia
 		public object Clone()
 		{
 			var rhs = (Variation)MemberwiseClone();
+			rhs.Dists = new List<Distribution>(Dists);
 			rhs.Dists[0] = (Gaussian)Dists[0].Clone();
 			rhs.Dists[1] = (TruncGaussian)Dists[1].Clone();
 			rhs.Dists[2] = (Weibull2)Dists[2].Clone();

@@ -345,8 +345,9 @@ namespace QuateRia
                                     if (fiberType != 5)
                                     {
                                         // An unrecognised fiber code stops here, before any
-                                        // default constants are loaded.
+                                        // default constants are loaded, in the selected units.
                                         System.Windows.Forms.MessageBox.Show(this, string.Format(global::QuateRia.Properties.Resources.msgUnknownMaterialTypeValue, global::QuateRia.Properties.Resources.msgUnknownMaterialType, this.cmbFiberType.SelectedValue.ToString()), global::QuateRia.Properties.Resources.msgUnknownMaterialType, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                                        this.UpdateUnits((Units)this.cmbUnits.SelectedItem);
                                         return;
                                     }
                                     this._material.CurrentEnviron.Constants.SetFiberDefaultValues(global::QuateRia.Properties.Resources.notrans_xmlKFRP);
@@ -582,7 +583,8 @@ namespace QuateRia
                         // If any explicit delimiter is present, every space and tab is removed, so
                         // "1.5 , 0.02" becomes "1.5,0.02" and splits into exactly two fields.
                         // Without a delimiter, the single remaining space or tab is the separator.
-                        if (line.Contains(",") || line.Contains(";") || line.Contains(listSeparator))
+                        // A decimal comma is not a delimiter.
+                        if ((line.Contains(",") && separators.Contains(",")) || line.Contains(";") || (line.Contains(listSeparator) && listSeparator != numberFormat.NumberDecimalSeparator))
                         {
                             while (line.Contains("\t"))
                             {

@@ -154,13 +154,13 @@ public partial class frmMain : System.Windows.Forms.Form
 			// Let's determine a new path string, based upon which material will be overwritten.
 			if (!forceSaveAs && !string.IsNullOrEmpty(_material.Directory)) {
 				// Get material name from the directory value
-				string curDirName = System.IO.Path.GetFileNameWithoutExtension(_material.Directory);
+				string curDirName = System.IO.Path.GetFileName(_material.Directory);
 				// Clearing the folder dialog's path makes the registration step below use the
 				// parent of the material directory.
 				fbdSave.SelectedPath = null;
 				if (curDirName != _material.MaterialName) {	// User changed material name
-					_material.Directory = _material.Directory.Replace(curDirName,
-					                                                  _material.MaterialName);
+					_material.Directory = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(_material.Directory),
+					                                             _material.MaterialName);
 					
 					// Check permissions and path existence before adding subdirectories
 					if (!System.IO.Directory.Exists(_material.Directory)) {
@@ -341,11 +341,11 @@ public partial class frmMain : System.Windows.Forms.Form
 
 							// A value that does not parse is treated as 0 and never raises a
 							// warning. The "initial" and "final" attributes must both be present
-							// on each node.
-							double.TryParse(elastics.Attributes["initial"].Value, out elas_init);
-							double.TryParse(elastics.Attributes["final"].Value, out elas_final);
-							double.TryParse(therms.Attributes["initial"].Value, out therm_init);
-							double.TryParse(therms.Attributes["final"].Value, out therm_final);
+							// on each node. The file is written in the invariant culture.
+							double.TryParse(elastics.Attributes["initial"].Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out elas_init);
+							double.TryParse(elastics.Attributes["final"].Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out elas_final);
+							double.TryParse(therms.Attributes["initial"].Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out therm_init);
+							double.TryParse(therms.Attributes["final"].Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out therm_final);
 
 							// The format string is filled with the stage, the quantity, the value
 							// and the limit, the last two as percentages. For example, 0.0123
@@ -664,17 +664,21 @@ public partial class frmMain : System.Windows.Forms.Form
 		
 		private void mnuMain_File_SaveAs_Click(object sender, System.EventArgs e)
 		{
-			if( _material != null ) {
-				// If the environment has fatigue, set isoptimized to false
-				if( _material.CurrentEnviron.FatigueSN != null && _material.CurrentEnviron.FatigueSN.Count > 0 ) {
-					_isOptimized = false;
-					_isDirty = true;	// Prompt for optimize on save if fatigue difference
-				}
+			try{
+				if( _material != null ) {
+					// If the environment has fatigue, set isoptimized to false
+					if( _material.CurrentEnviron.FatigueSN != null && _material.CurrentEnviron.FatigueSN.Count > 0 ) {
+						_isOptimized = false;
+						_isDirty = true;	// Prompt for optimize on save if fatigue difference
+					}
 				
-				if( this.Save( true ) ) {
-					_isDirty = false;
-					mnuMain_File_Save.Enabled = true;
+					if( this.Save( true ) ) {
+						_isDirty = false;
+						mnuMain_File_Save.Enabled = true;
+					}
 				}
+			}catch(Exception ex){
+				this.HandleExceptions( ex );
 			}
 		}
 

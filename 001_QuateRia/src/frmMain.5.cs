@@ -52,6 +52,7 @@ namespace QuateRia
                         if (abaqus2016Key != null)
                         {
                             Properties.Settings.Default.currentAbqLocation = (string)abaqus2016Key.GetValue("Path");
+                            abaqus2016Key.Close();
                             _abaqusversions.Add(node.Attributes["value"].Value);
                         }
                     }
@@ -61,6 +62,7 @@ namespace QuateRia
                         if (abaqus2017Key != null)
                         {
                             Properties.Settings.Default.currentAbqLocation = (string)abaqus2017Key.GetValue("Path");
+                            abaqus2017Key.Close();
                             _abaqusversions.Add(node.Attributes["value"].Value);
                         }
                     }
@@ -70,6 +72,7 @@ namespace QuateRia
                         if (abaqus != null)
                         {
                             Properties.Settings.Default.currentAbqLocation = (string)abaqus.GetValue("InstallDir");
+                            abaqus.Close();
                             _abaqusversions.Add(node.Attributes["value"].Value);
                         }
                     }
@@ -247,9 +250,8 @@ namespace QuateRia
             if (string.IsNullOrEmpty(_material.Directory))
                 return false;
             // The last segment of the directory is replaced by the material name. For D:\Mats\Old
-            // and material New, D:\Mats\New\mdata.xml is checked. Replace swaps every occurrence
-            // of that segment's text.
-            bool retvalue = File.Exists(Path.Combine(_material.Directory.Replace(Path.GetFileNameWithoutExtension(_material.Directory), _material.MaterialName), MDATA_NAME));
+            // and material New, D:\Mats\New\mdata.xml is checked.
+            bool retvalue = File.Exists(Path.Combine(Path.Combine(Path.GetDirectoryName(_material.Directory), _material.MaterialName), MDATA_NAME));
 
             // True only when the file exists and the user declines to overwrite. A Yes answer, or
             // no file, gives false.

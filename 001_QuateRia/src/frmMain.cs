@@ -441,8 +441,9 @@ namespace QuateRia
                 continue;
               }
 
-              // With explicit separators present, drop all tabs and blanks.
-              if (line.Contains(",") || line.Contains(";") || line.Contains(listSeparator))
+              // With explicit separators present, drop all tabs and blanks. A decimal comma is not
+              // a separator.
+              if ((line.Contains(",") && splitChars.Contains(",")) || line.Contains(";") || (line.Contains(listSeparator) && listSeparator != numberFormat.NumberDecimalSeparator))
               {
                 while (line.Contains("\t"))
                 {
@@ -678,11 +679,11 @@ namespace QuateRia
 
         private void cmbLaminate_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-          // SelectedItem may be null when the list is empty. That null is passed to
-          // BindToLaminate.
+          // SelectedItem may be null when the list is empty; then nothing is bound.
           Laminate laminate = cmbLaminate.SelectedItem as Laminate;
           _material.CurrentEnviron.CurrentLaminate = laminate;
-          BindToLaminate(laminate);
+          if (laminate != null)
+            BindToLaminate(laminate);
         }
 
         private void btnAddLmt_Click(object sender, System.EventArgs e)

@@ -8,12 +8,12 @@ namespace QuateRia
     class RegistryInvoke
     {
         [DllImport("Advapi32.dll", EntryPoint = "RegOpenKeyEx")]
-        private static extern uint RegOpenKeyEx(UIntPtr hKey, string lpSubKey, uint ulOptions, Int32 samDesired, out Int32 phkResult);
+        private static extern uint RegOpenKeyEx(UIntPtr hKey, string lpSubKey, uint ulOptions, Int32 samDesired, out UIntPtr phkResult);
         [DllImport("Advapi32.dll", EntryPoint = "RegCloseKey")]
-        private static extern uint RegCloseKey(Int32 hKey);
+        private static extern uint RegCloseKey(UIntPtr hKey);
 
         [DllImport("advapi32.dll", EntryPoint = "RegQueryValueEx")]
-        public static extern Int32 RegQueryValueEx(Int32 hKey, string lpValueName, Int32 lpReserved, ref uint lpType, System.Text.StringBuilder lpData, ref uint lpcbData);
+        public static extern Int32 RegQueryValueEx(UIntPtr hKey, string lpValueName, Int32 lpReserved, ref uint lpType, System.Text.StringBuilder lpData, ref uint lpcbData);
 
         /// <summary>
         /// These are the predefined hive handle values from the Win32 API, passed straight to
@@ -51,7 +51,7 @@ namespace QuateRia
         /// checked, so a missing value comes back as an empty string.
         /// </summary>
         public static string GetRegKey64(UIntPtr inHive, String inKeyName, RegSAM in32or64key, string inPropertyName) {
-            Int32 hResult = 0;
+            UIntPtr hResult = UIntPtr.Zero;
             uint lpType = 0;
             // The byte count and the buffer capacity are both 1024. Data longer than that is not
             // read.
@@ -72,7 +72,7 @@ namespace QuateRia
             }
             finally {
                 //step3:close key
-                if (hResult != 0) RegCloseKey(hResult);
+                if (hResult != UIntPtr.Zero) RegCloseKey(hResult);
             }
         }
     }

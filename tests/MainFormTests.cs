@@ -65,6 +65,7 @@ namespace QuateRia.Tests
             {
                 form.Show();
                 Call(form, "mnuMain_File_New_Uni_Click", null, EventArgs.Empty);
+                typeof(Program).GetProperty("MainThread").SetValue(null, System.Threading.Thread.CurrentThread, null);
                 System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
                 try
                 {

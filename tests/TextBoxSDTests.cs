@@ -8,6 +8,13 @@ namespace QuateRia.Tests
 {
     public class TextBoxSDTests
     {
+        static TextBoxSDTests()
+        {
+            // As Main sets it; the boxes format their numbers in its culture.
+            if (Program.MainThread == null)
+                typeof(Program).GetProperty("MainThread").SetValue(null, System.Threading.Thread.CurrentThread, null);
+        }
+
         // Rebinding a box to another environment's constants (as DataBind does) must leave the
         // old constants alone when the box is validated afterwards.
         [Fact]

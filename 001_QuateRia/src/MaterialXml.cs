@@ -221,7 +221,7 @@ namespace QuateRia
         }
 
         protected XmlElement AddProps(XmlElement matel, MaterialConstants.Elastic props, bool write_var) {
-            return AddProps(matel, props, true, 0);
+            return AddProps(matel, props, write_var, 0);
         }
 
         protected XmlElement AddProps(XmlElement matel, MaterialConstants.Elastic props, bool write_var, int n) {

@@ -41,10 +41,10 @@ namespace QuateRia.Tests
             typeof(Control).GetMethod("OnValidated", Flags).Invoke(box, new object[] { EventArgs.Empty });
         }
 
-        // Closes every other window (a message box) as it opens and counts them.
-        static System.Windows.Forms.Timer CloseOthers(Form form, List<string> seen)
+        // Closes every other window (a message box) as it opens and counts them; then runs tick.
+        static Timer CloseOthers(Form form, List<string> seen, Action tick = null)
         {
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
@@ -52,6 +52,7 @@ namespace QuateRia.Tests
                     seen.Add(f.Text);
                     f.Close();
                 }
+                tick?.Invoke();
             };
             timer.Start();
             return timer;
@@ -151,27 +152,22 @@ namespace QuateRia.Tests
 
                 // The Cancel menu is clicked while the fit runs; the failure message is closed.
                 bool clicked = false;
-                var timer = new Timer { Interval = 100 };
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
-                        f.Close();
-                    var solver = (Solver)Get(form, "_solver");
-                    if (!clicked && solver != null && solver.IsWeaveOrUniOptimizing)
-                    {
-                        clicked = true;
-                        Call(form, "mnuMain_Cancel_Click", null, EventArgs.Empty);
-                    }
-                };
                 Environment.SetEnvironmentVariable("INSITU_ITER_MS", "3000");
-                timer.Start();
                 try
                 {
-                    Assert.False((bool)Call(form, "Optimize"));
+                    using (CloseOthers(form, new List<string>(), () =>
+                    {
+                        var solver = (Solver)Get(form, "_solver");
+                        if (!clicked && solver != null && solver.IsWeaveOrUniOptimizing)
+                        {
+                            clicked = true;
+                            Call(form, "mnuMain_Cancel_Click", null, EventArgs.Empty);
+                        }
+                    }))
+                        Assert.False((bool)Call(form, "Optimize"));
                 }
                 finally
                 {
-                    timer.Stop();
                     Environment.SetEnvironmentVariable("INSITU_ITER_MS", null);
                 }
                 Assert.True(clicked);

@@ -251,7 +251,7 @@ namespace QuateRia
                 return false;
             // The last segment of the directory is replaced by the material name. For D:\Mats\Old
             // and material New, D:\Mats\New\mdata.xml is checked.
-            bool retvalue = File.Exists(Path.Combine(Path.Combine(Path.GetDirectoryName(_material.Directory), _material.MaterialName), MDATA_NAME));
+            bool retvalue = File.Exists(Path.Combine(Path.GetDirectoryName(_material.Directory), _material.MaterialName, MDATA_NAME));
 
             // True only when the file exists and the user declines to overwrite. A Yes answer, or
             // no file, gives false.

@@ -38,7 +38,7 @@ namespace QuateRia
     {
       MaterialName = string.Empty;
       Directory = string.Empty;
-      VersionString = "6.0";
+      VersionString = frmMain.NEW_MDATA_VERSION;
       Environs = new List<MaterialEnvironment>(1);
       FVF = new Variation();
       RefTemp = new Variation();
@@ -101,7 +101,7 @@ namespace QuateRia
       if (node == null) return "1";
       try
       {
-        return Convert.ToString(node.Attributes["value"].Value);
+        return node.Attributes["value"].Value;
       }
       catch
       {
@@ -503,11 +503,8 @@ namespace QuateRia
       //Create a copy environment
       if (copyEnv != null)
       {
-        //create an empty environment with the specified conditions and laws
-        MaterialEnvironment newEnv = new MaterialEnvironment();
-        // The clone replaces the empty instance made above. It gets its own id, and its parent id
-        // points back to the source.
-        newEnv = (MaterialEnvironment)copyEnv.Clone();
+        // The clone gets its own id, and its parent id points back to the source.
+        MaterialEnvironment newEnv = (MaterialEnvironment)copyEnv.Clone();
         newEnv.Temperature = temp;
         newEnv.Moisture = newMoist;
         newEnv.SetId();

@@ -16,7 +16,7 @@ namespace QuateRia
         /// </summary>
         private const double ROOMTEMP = 297.15;
 
-        private double _temp = 297.15;
+        private double _temp = ROOMTEMP;
         private string id;
 		public string parentId = "";
 
@@ -74,10 +74,9 @@ namespace QuateRia
             // decimal. For example, 77.5 gives the format "00.0" and shows "77.5/" followed by the
             // moisture text.
             get {
-                string fmt = "000.0";
                 int intTemp = Convert.ToInt32(this.Temperature);
                 int intDigits = intTemp.ToString().Length;
-                fmt = "";
+                string fmt = "";
                 for (int i = 0; i < intDigits; i++) fmt += "0";
                 fmt += ".0";
 

@@ -18,12 +18,10 @@ namespace QuateRia
  		public static Material GetMaterial(string fileName)
 		{
 			// The culture is reverted in finally, so it is restored whether the read succeeds or
-			// throws. The catch rethrows the exception unchanged.
+			// throws.
 			try {
 				Program.CheckDecimalSeparator();
 				return ReadMdata(fileName);
-			} catch {
-				throw;
 			} finally {
 				Program.RevertCulture();
 			}
@@ -78,8 +76,8 @@ namespace QuateRia
 			if(version != 3.0 && version != 3.5  && version != 4.5 && version != 5.0 && version != 5.5 && version != 5.7 && version != 6.00)
 				throw new ApplicationException(string.Format(QuateRia.Properties.Resources.errorUnsupportedMdata, version.ToString()));
 
-			XmlNodeList tempNode  = mctNode.SelectNodes("//temperature");
-			if(tempNode == null) {
+			XmlNodeList tempNodes  = mctNode.SelectNodes("//temperature");
+			if(tempNodes == null) {
 				throw new ApplicationException(String.Format(QuateRia.Properties.Resources.errorTempMissingInMdata
 					,fileName, "'temperature'"));
 			}

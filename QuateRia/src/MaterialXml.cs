@@ -14,7 +14,7 @@ namespace QuateRia
         /// Scientific notation with 15 significant digits, so 297.15 is written as
         /// "2.97150000000000E+02". The decimal separator follows the current culture.
         /// </summary>
-        private const string DOUBLE_FMT = "0.00000000000000E+00";
+        protected const string DOUBLE_FMT = "0.00000000000000E+00";
         /// <summary>
         /// SetConstituentType reads the fiber and matrix types from this field, so it must be set
         /// before any constituent is written.
@@ -67,7 +67,7 @@ namespace QuateRia
             XmlAttribute attr2 = this.CreateAttribute("version");
             // No type attribute is written, so MaterialFactory accepts the file only because the
             // version is 6.0 or above.
-            attr2.Value = "6.0";
+            attr2.Value = frmMain.NEW_MDATA_VERSION;
             mct.Attributes.Append(attr2);
 
             _material = mat;
@@ -87,9 +87,7 @@ namespace QuateRia
 				// Ignore unitcell type if < 4 harness.
 				if (mat.NHarness > 3)
 				{
-					EvnoliaConfig config = new EvnoliaConfig();
-					int ct = config.CellType;
-					comp.AppendChild(ValueElement("unitcell", ct.ToString()));
+					comp.AppendChild(ValueElement("unitcell", new EvnoliaConfig().CellType.ToString()));
 				}
             }
 
@@ -100,9 +98,9 @@ namespace QuateRia
         }//End of MaterialXml
 
         protected XmlAttribute ValueAttribute(string value, string name) {
-            XmlAttribute sc = CreateAttribute(name);
-            sc.Value = value;
-            return sc;
+            XmlAttribute attr = CreateAttribute(name);
+            attr.Value = value;
+            return attr;
         }
 
         protected XmlAttribute ValueAttribute(int value, string name) {
@@ -213,7 +211,7 @@ namespace QuateRia
         }
 
         /// <summary>
-        /// The constituent number n is passed on as elasticType, so for UniXml constituent 2 also
+        /// The constituent number n is passed on as consNumber, so for UniXml constituent 2 also
         /// gets gammaT and gammaC.
         /// </summary>
         protected XmlElement AddProps(XmlElement matel, MaterialConstants.Elastic props, int n) {
@@ -230,9 +228,9 @@ namespace QuateRia
 
         /// <summary>
         /// Element names differ from the field names: nu12 becomes NU12 and A11 becomes CTE11.
-        /// gammaT and gammaC are written only for UniXml with LanraDor on and elasticType 2.
+        /// gammaT and gammaC are written only for UniXml with LanraDor on and consNumber 2.
         /// </summary>
-        protected XmlElement AddProps(XmlElement matel, MaterialConstants.Elastic props, bool write_var, int set, int elasticType) {
+        protected XmlElement AddProps(XmlElement matel, MaterialConstants.Elastic props, bool write_var, int set, int consNumber) {
             XmlElement elem = CreateElement("props");
             elem.Attributes.Append(ValueAttribute(set, "set"));
             elem.AppendChild(VariableElement("E11", props.E11, write_var));
@@ -247,7 +245,7 @@ namespace QuateRia
             elem.AppendChild(VariableElement("CTE11", props.A11, write_var));
             elem.AppendChild(VariableElement("CTE22", props.A22, write_var));
             elem.AppendChild(VariableElement("CTE33", props.A33, write_var));
-            if(Program.LanraDor && this is UniXml && elasticType == 2) {
+            if(Program.LanraDor && this is UniXml && consNumber == 2) {
                 elem.AppendChild(VariableElement("gammaT", props.gammaT, write_var));
                 elem.AppendChild(VariableElement("gammaC", props.gammaC, write_var));
             }
@@ -261,7 +259,7 @@ namespace QuateRia
         /// <param name="matel">parent</param>
         /// <param name="props">constants to write</param>
         /// <param name="set">set attribute of props, default = 1</param>
-        protected void UpdateProps(XmlElement matel, MaterialConstants.Elastic props, int set, int elasticType) {
+        protected void UpdateProps(XmlElement matel, MaterialConstants.Elastic props, int set, int consNumber) {
             // Precondition: matel already holds a props child with this set; otherwise the
             // replacement fails. Values are written without min, max or distributions.
             XmlElement elem = CreateElement("props");
@@ -278,7 +276,7 @@ namespace QuateRia
             elem.AppendChild(VariableElement("CTE11", props.A11, false));
             elem.AppendChild(VariableElement("CTE22", props.A22, false));
             elem.AppendChild(VariableElement("CTE33", props.A33, false));
-            if(Program.LanraDor && this is UniXml && elasticType == 2) {
+            if(Program.LanraDor && this is UniXml && consNumber == 2) {
                 elem.AppendChild(VariableElement("gammaT", props.gammaT, false));
                 elem.AppendChild(VariableElement("gammaC", props.gammaC, false));
             }
@@ -307,18 +305,18 @@ namespace QuateRia
             if(errors != null && status != null) {
                 XmlElement el = CreateElement("solver");
                 XmlElement elconst = CreateElement("elastic_constants");
-                XmlElement elsecn = CreateElement("thermal_expansion");
+                XmlElement elthermal = CreateElement("thermal_expansion");
                 XmlElement elfatign = CreateElement("fatigue_constants");
                 elconst.Attributes.Append(ValueAttribute(errors[0], "initial"));
                 elconst.Attributes.Append(ValueAttribute(errors[1], "final"));
                 elconst.Attributes.Append(ValueAttribute(status[0], "iterations"));
 
-                elsecn.Attributes.Append(ValueAttribute(errors[2], "initial"));
-                elsecn.Attributes.Append(ValueAttribute(errors[3], "final"));
-                elsecn.Attributes.Append(ValueAttribute(status[1], "iterations"));
+                elthermal.Attributes.Append(ValueAttribute(errors[2], "initial"));
+                elthermal.Attributes.Append(ValueAttribute(errors[3], "final"));
+                elthermal.Attributes.Append(ValueAttribute(status[1], "iterations"));
 
                 el.AppendChild(elconst);
-                el.AppendChild(elsecn);
+                el.AppendChild(elthermal);
                 
                 if(isFatigue) {
                     elfatign.Attributes.Append(ValueAttribute(errors[4], "initial"));
@@ -374,9 +372,9 @@ namespace QuateRia
                 failc.AppendChild(VariableElement("S23", lam.S23));
             } else if(this is WeaveXml) {
                 // The K strengths are written without variation data; the U strengths keep it.
-                failc.AppendChild(VariableElement("PS11K", (Variation)lam.T1K, false));
-                failc.AppendChild(VariableElement("NS11K", (Variation)lam.C1K, false));
-                failc.AppendChild(VariableElement("S12K", (Variation)lam.S12K, false));
+                failc.AppendChild(VariableElement("PS11K", lam.T1K, false));
+                failc.AppendChild(VariableElement("NS11K", lam.C1K, false));
+                failc.AppendChild(VariableElement("S12K", lam.S12K, false));
                 failc.AppendChild(VariableElement("PS11U", lam.T1));
                 failc.AppendChild(VariableElement("NS11U", lam.C1));
                 failc.AppendChild(VariableElement("S12U", lam.S12));
@@ -414,8 +412,8 @@ namespace QuateRia
         }
 
         protected XmlElement AddLaminate(XmlElement envel, Laminate lmt) {
-            XmlElement list = CreateElement(MaterialXml.EL_LAMINATE);
-            list.Attributes.Append(ValueAttribute(lmt.Name, MaterialXml.ATTR_NAME));
+            XmlElement lamel = CreateElement(MaterialXml.EL_LAMINATE);
+            lamel.Attributes.Append(ValueAttribute(lmt.Name, MaterialXml.ATTR_NAME));
 
             XmlElement ts = CreateElement(MaterialXml.EL_THKSTR);
             ts.Attributes.Append(ValueAttribute(lmt.C1, MaterialXml.ATTR_THKSTR_C1));
@@ -423,10 +421,10 @@ namespace QuateRia
             ts.Attributes.Append(ValueAttribute(lmt.C3, MaterialXml.ATTR_THKSTR_C3));
             ts.Attributes.Append(ValueAttribute(lmt.C4, MaterialXml.ATTR_THKSTR_C4));
             ts.Attributes.Append(ValueAttribute(lmt.C5, MaterialXml.ATTR_THKSTR_C5));
-            list.AppendChild(ts);
+            lamel.AppendChild(ts);
 
-            envel.AppendChild(list);
-            return list;
+            envel.AppendChild(lamel);
+            return lamel;
         }
 
         protected XmlElement AddCohesive(XmlElement compel, Cohesive cohesive) {

@@ -147,7 +147,7 @@ namespace QuateRia
         {
             try
             {
-                Dictionary<string, string> _cultures = new Dictionary<string, string>
+                Dictionary<string, string> cultures = new Dictionary<string, string>
                 {
                     { "zh", "zh-CN" },
                     { "de", "de-DE" },
@@ -157,8 +157,7 @@ namespace QuateRia
                 string key = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName;
                 // A language with no entry, e.g. "fr", throws KeyNotFoundException and falls back
                 // to en-US. Any German region maps to de-DE.
-                string val = _cultures[key];
-                return val;
+                return cultures[key];
             }
             catch (Exception)
             {

@@ -176,8 +176,8 @@ namespace QuateRia
 		{
 			if (e.DesiredType == typeof(Variation))
 			{
-				var control = (sender as Binding).Control as TextBoxSD;
 				var binding = (Binding)sender;
+				var control = binding.Control as TextBoxSD;
 				var shown = (Variation)binding.DataSource.GetType().GetProperty(binding.BindingMemberInfo.BindingField).GetValue(binding.DataSource, null);
 				if (control.TextSet && (string)e.Value == FormatDouble(shown.Value))
 				{
@@ -188,8 +188,7 @@ namespace QuateRia
 				else
 				{
 					// just set the value... 
-					var var = (Variation)(string)e.Value;
-					e.Value = var;
+					e.Value = (Variation)(string)e.Value;
 				}
 			}
 			else if (e.DesiredType == typeof(double))

@@ -101,13 +101,13 @@ namespace QuateRia
     {
       if (version == 3.0 || version == 3.5)
       {
-        // Files at 3.0 and 3.5 hold a single FVF number, cast to a Variation. Later files read VF,
+        // Files at 3.0 and 3.5 hold a single FVF number, taken as a Variation. Later files read VF,
         // with its range, from the fiber constituent.
-        this.FVF = (Variation)Material.DoubleFromNode(root.SelectSingleNode("./composite/FVF"));
+        this.FVF = Material.DoubleFromNode(root.SelectSingleNode("./composite/FVF"));
       }
       else
       {
-        this.FVF = (Variation)Material.VariableFromNode(Material.ConstituentNode(root, "fiber", version).SelectSingleNode("./VF"));
+        this.FVF = Material.VariableFromNode(Material.ConstituentNode(root, "fiber", version).SelectSingleNode("./VF"));
       }
 
     }
@@ -119,16 +119,16 @@ namespace QuateRia
       XmlNode crit = tcomp.SelectSingleNode("./critical_invariants");
       XmlNode frac = tcomp.SelectSingleNode("./fracture");
       MaterialEnvironment env = this.CurrentEnviron;
-      MaterialConstants menv = this.CurrentEnviron.Constants;
+      MaterialConstants consts = this.CurrentEnviron.Constants;
 
       if (tfail != null)
       {
-        menv.T1 = Material.VariableFromNode(tfail.SelectSingleNode("./pS11"));
-        menv.C1 = Material.VariableFromNode(tfail.SelectSingleNode("./nS11"));
-        menv.T2 = Material.VariableFromNode(tfail.SelectSingleNode("./pS22"));
-        menv.C2 = Material.VariableFromNode(tfail.SelectSingleNode("./nS22"));
-        menv.S12 = Material.VariableFromNode(tfail.SelectSingleNode("./S12"));
-        menv.S23 = Material.VariableFromNode(tfail.SelectSingleNode("./S23"));
+        consts.T1 = Material.VariableFromNode(tfail.SelectSingleNode("./pS11"));
+        consts.C1 = Material.VariableFromNode(tfail.SelectSingleNode("./nS11"));
+        consts.T2 = Material.VariableFromNode(tfail.SelectSingleNode("./pS22"));
+        consts.C2 = Material.VariableFromNode(tfail.SelectSingleNode("./nS22"));
+        consts.S12 = Material.VariableFromNode(tfail.SelectSingleNode("./S12"));
+        consts.S23 = Material.VariableFromNode(tfail.SelectSingleNode("./S23"));
       }
 
       try
@@ -154,12 +154,12 @@ namespace QuateRia
 
       if (crit != null)
       {
-        menv.Dilatation = Material.VariableFromNode(crit.SelectSingleNode("./dilatation"));
-        menv.Distortion = Material.VariableFromNode(crit.SelectSingleNode("./distortion"));
-        menv.TensileFibDist = Material.VariableFromNode(crit.SelectSingleNode("./tensileFiberDistortion"));
-        menv.CompressiveFibDist = Material.VariableFromNode(crit.SelectSingleNode("./compressiveFiberDistortion"));
-        menv.TensileStrain = Material.VariableFromNode(crit.SelectSingleNode("./tensileStrain"));
-        menv.CompressiveStrain = Material.VariableFromNode(crit.SelectSingleNode("./compressiveStrain"));
+        consts.Dilatation = Material.VariableFromNode(crit.SelectSingleNode("./dilatation"));
+        consts.Distortion = Material.VariableFromNode(crit.SelectSingleNode("./distortion"));
+        consts.TensileFibDist = Material.VariableFromNode(crit.SelectSingleNode("./tensileFiberDistortion"));
+        consts.CompressiveFibDist = Material.VariableFromNode(crit.SelectSingleNode("./compressiveFiberDistortion"));
+        consts.TensileStrain = Material.VariableFromNode(crit.SelectSingleNode("./tensileStrain"));
+        consts.CompressiveStrain = Material.VariableFromNode(crit.SelectSingleNode("./compressiveStrain"));
         // ORed across environments, so a later environment cannot clear a flag set by an earlier
         // one.
         this.OldOnsetCrit = this.OldOnsetCrit || (crit.SelectSingleNode("./max_shear") != null || crit.SelectSingleNode("./beta") != null);
@@ -171,7 +171,7 @@ namespace QuateRia
         {
           // Each name in UniXml.FRAC_PROPS must be a public property of MaterialConstants, or
           // GetProperty returns null and SetValue throws.
-          menv.GetType().GetProperty(strProp).SetValue(menv, Material.VariableFromNode(frac.SelectSingleNode("./" + strProp)), null);
+          consts.GetType().GetProperty(strProp).SetValue(consts, Material.VariableFromNode(frac.SelectSingleNode("./" + strProp)), null);
         }
       }
 

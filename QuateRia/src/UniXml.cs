@@ -11,7 +11,7 @@ namespace QuateRia
         /// </summary>
         public static string[] FRAC_PROPS = { "GmC", "GmnC", "GmsC", "alpha", "GftC", "GfcC" };
 
-        public UniXml(Uni mat) : base(mat, 2) {
+        public UniXml(Uni mat) : base(mat, mat.NCons) {
             // The matrix volume fraction is derived as 1 - FVF, so an FVF of 0.6 gives a matrix
             // fraction of 0.4. The matrix is numbered 1 and the fiber 2.
             DocumentElement.AppendChild(ConsHeader(1, TAG_MATRIX, -1, 1-mat.FVF.Value));
@@ -32,9 +32,9 @@ namespace QuateRia
             // This assumes the envelope already has a composite child. Without one,
             // SelectSingleNode returns null and the append throws.
             XmlNode composite = envel.SelectSingleNode("./composite");
-            XmlElement ammad = CreateElement("prefailNL");
-            ammad.Attributes.Append(ValueAttribute("no", "exists"));
-            composite.AppendChild(ammad);
+            XmlElement prefail = CreateElement("prefailNL");
+            prefail.Attributes.Append(ValueAttribute("no", "exists"));
+            composite.AppendChild(prefail);
         }
 
         
@@ -44,8 +44,8 @@ namespace QuateRia
         /// </summary>
         public void AddPrefail(XmlElement envel, List<StressStrainPoint> s12e12, double m, double b, double thr, double[] c2mdeg) {
             XmlNode composite = envel.SelectSingleNode("./composite");
-            XmlElement ammad = CreateElement("prefailNL");
-            ammad.Attributes.Append(ValueAttribute("yes", "exists"));
+            XmlElement prefail = CreateElement("prefailNL");
+            prefail.Attributes.Append(ValueAttribute("yes", "exists"));
 
             
             XmlElement sheardeg = CreateElement("sheardeg");
@@ -65,9 +65,9 @@ namespace QuateRia
                 shear_ss.AppendChild(point);
             }
             // sheardeg is written before shear_ss, so readers see the degradation constants first.
-            ammad.AppendChild(sheardeg);
-            ammad.AppendChild(shear_ss);
-            composite.AppendChild(ammad);
+            prefail.AppendChild(sheardeg);
+            prefail.AppendChild(shear_ss);
+            composite.AppendChild(prefail);
         }
 
         
@@ -77,7 +77,6 @@ namespace QuateRia
         /// written when the envelope has no matrix constituent.
         /// </summary>
         public void AddOptimizedFatigueConstant(XmlElement envel, double[] optFat) {
-            XmlNode composite = envel.SelectSingleNode("./composite");
             XmlNode matrix = this.GetConstituent(envel, TAG_MATRIX);
             if (matrix != null) {
                 XmlNode fatigue = this.CreateElement("fatigue");

@@ -230,14 +230,14 @@ namespace QuateRia
 
 		public object Clone()
 		{
-			var rhs = (Variation)MemberwiseClone();
-			rhs.Dists = new List<Distribution>(Dists);
-			rhs.Dists[0] = (Gaussian)Dists[0].Clone();
-			rhs.Dists[1] = (TruncGaussian)Dists[1].Clone();
-			rhs.Dists[2] = (Weibull2)Dists[2].Clone();
-			rhs.Dists[3] = (Weibull3)Dists[3].Clone();
-			rhs.Dists[4] = (ExtILarge)Dists[4].Clone();
-			return rhs;
+			var copy = (Variation)MemberwiseClone();
+			copy.Dists = new List<Distribution>(Dists);
+			copy.Dists[0] = (Gaussian)Dists[0].Clone();
+			copy.Dists[1] = (TruncGaussian)Dists[1].Clone();
+			copy.Dists[2] = (Weibull2)Dists[2].Clone();
+			copy.Dists[3] = (Weibull3)Dists[3].Clone();
+			copy.Dists[4] = (ExtILarge)Dists[4].Clone();
+			return copy;
 		}
 
 		/// <summary>

@@ -87,10 +87,9 @@ namespace QuateRia
       if (this.Density < 0)
         msg = msg + Properties.Resources.errorDensity + Environment.NewLine;
 
-      EvnoliaConfig evnoliaConfig = new EvnoliaConfig();
       // The configured cell type gates the stress-strain point check (skipped when 0) and selects
       // the tighter 5- and 8-harness ranges when it is 1.
-      int cellType = evnoliaConfig.CellType;
+      int cellType = new EvnoliaConfig().CellType;
 
       foreach (MaterialEnvironment menv in this.Environs)
       {
@@ -123,7 +122,7 @@ namespace QuateRia
             msg = msg + String.Format(Properties.Resources.errorE11E22Equal, "E11", "E22") + Environment.NewLine;
           }
         }
-        if (menv.s12e12 != null && cellType != 0)
+        if (menv.s12e12 != null && cellType != (int)FELinearElement.CellType.LINEAR_QUAD)
         {
           foreach (StressStrainPoint p in menv.s12e12)
             if (p.sig < 0 || p.eps < 0)
@@ -138,13 +137,13 @@ namespace QuateRia
         msg = msg + String.Format(Properties.Resources.errorTowFiberVolume, "0.3", "0.9") + Environment.NewLine;
 
       // A satin weave needs exactly equal doubles, with no tolerance.
-      if (this.IsSatin && ((double)this.FillVF != (double)this.WarpVF))
+      if (this.IsSatin && (this.FillVF != this.WarpVF))
         msg = msg + Properties.Resources.errorUnbalancedHarness + Environment.NewLine;
 
       //Satin weaves can be considered Design-balanced (FillVF = WarpVF) even if they don't adhere to the FillVF/WarpVF ranges 
       //   that are given for NHarness == 5 and NHarness == 8
       //   But, the WarpVF and FillVF need to be within certain ranges
-      if ((double)this.FillVF == (double)this.WarpVF)
+      if (this.FillVF == this.WarpVF)
       {
         switch (this.NHarness)
         {
@@ -235,7 +234,7 @@ namespace QuateRia
         this.MtxDeg = Material.DoubleFromNode(matrix.SelectSingleNode("./degradation"));
       }
       // Overall fraction is tow fraction times the fill and warp sum: 0.7 × (0.3 + 0.3) = 0.42.
-      this.FVF = (Variation)(this.TowFVF * (FillVF + WarpVF));
+      this.FVF = this.TowFVF * (FillVF + WarpVF);
     }
 
     protected override void ProcessXmlTemp(XmlNode tcomp, XmlNode tfibr, XmlNode tmtrx, double version)
@@ -243,17 +242,17 @@ namespace QuateRia
       XmlNode tfail = tcomp.SelectSingleNode("./failcoeffs");
       XmlNode pre = tcomp.SelectSingleNode("./prefailNL");
       MaterialEnvironment env = this.CurrentEnviron;
-      MaterialConstants menv = this.CurrentEnviron.Constants;
+      MaterialConstants consts = this.CurrentEnviron.Constants;
 
       // A failcoeffs node is required; without one this throws. Knee values are plain doubles,
       // while the ultimate strengths below keep their ranges as Variations.
-      menv.T1K = Material.DoubleFromNode(tfail.SelectSingleNode("./PS11K"));
-      menv.C1K = Material.DoubleFromNode(tfail.SelectSingleNode("./NS11K"));
-      menv.S12K = Material.DoubleFromNode(tfail.SelectSingleNode("./S12K"));
+      consts.T1K = Material.DoubleFromNode(tfail.SelectSingleNode("./PS11K"));
+      consts.C1K = Material.DoubleFromNode(tfail.SelectSingleNode("./NS11K"));
+      consts.S12K = Material.DoubleFromNode(tfail.SelectSingleNode("./S12K"));
 
-      menv.T1 = Material.VariableFromNode(tfail.SelectSingleNode("./PS11U"));
-      menv.C1 = Material.VariableFromNode(tfail.SelectSingleNode("./NS11U"));
-      menv.S12 = Material.VariableFromNode(tfail.SelectSingleNode("./S12U"));
+      consts.T1 = Material.VariableFromNode(tfail.SelectSingleNode("./PS11U"));
+      consts.C1 = Material.VariableFromNode(tfail.SelectSingleNode("./NS11U"));
+      consts.S12 = Material.VariableFromNode(tfail.SelectSingleNode("./S12U"));
 
       try
       {

@@ -111,23 +111,23 @@ namespace QuateRia
         /// <summary>
         /// Calculates the damaged properties of the weave
         /// </summary>
-        /// <param name="FatigueState">Fatigue State</param>
+        /// <param name="isFatigue">Fatigue run</param>
         /// <param name="userTempPath">Temporary Path</param>
         /// <returns>Status flag of the solver</returns>
-        public int Calculate(bool FatigueState, string userTempPath)
+        public int Calculate(bool isFatigue, string userTempPath)
         {
             // Sends the weave's volume fractions and the environment's fiber and matrix nominal
             // values to the native solver. It then copies the eight returned 12-value sets into
             // the Elastic objects.
             int intg, statusflag;
             double[] bvf;
-            double TowFWV;
+            double TowFVF;
             double[] FbrProps, MtxProps, LamProps;
             double FbrDeg, MtxDeg;
-            double[] CompP, FillMtxP, FillP, WarpP, FillFbrP, FillMtxN, WarpFbrP, WarpMtxP;
+            double[] CompP, MtxPockP, FillP, WarpP, FillFbrP, FillMtxP, WarpFbrP, WarpMtxP;
 
             bvf = this.Mat.GetBVF();
-            TowFWV = this.Mat.TowFVF;
+            TowFVF = this.Mat.TowFVF;
 
             FbrProps = this.Env.Constants.Fiber.GetNominal();
             MtxProps = this.Env.Constants.Matrix.GetNominal();
@@ -140,18 +140,18 @@ namespace QuateRia
 
             // Each output array must hold 12 values, because SetNominal reads 12 from each.
             CompP = new double[12];
-            FillMtxP = new double[12];
+            MtxPockP = new double[12];
             FillP = new double[12];
             WarpP = new double[12];
             FillFbrP = new double[12];
-            FillMtxN = new double[12];
+            FillMtxP = new double[12];
             WarpFbrP = new double[12];
             WarpMtxP = new double[12];
 
             // intg = 1 tells the solver this is a fatigue run.
-            if (FatigueState) intg = 1;
+            if (isFatigue) intg = 1;
 
-            int nHarness = Convert.ToInt32(this.Mat.NHarness);
+            int nHarness = this.Mat.NHarness;
 
             // Strings go to the native call as StringBuilder buffers with a capacity of 512
             // characters.
@@ -170,8 +170,8 @@ namespace QuateRia
             int tmpCellType = conf.CellType;
             // External Call 
             Solver.WEAVE_DAMAGE_STATE(ref this.IMtxPock, ref this.IFill, ref this.IWarp, ref nHarness,
-                bvf, ref TowFWV, FbrProps, MtxProps, ref FbrDeg, ref MtxDeg,
-                CompP, FillMtxP, FillP, WarpP, FillFbrP, FillMtxN, WarpFbrP, WarpMtxP,
+                bvf, ref TowFVF, FbrProps, MtxProps, ref FbrDeg, ref MtxDeg,
+                CompP, MtxPockP, FillP, WarpP, FillFbrP, FillMtxP, WarpFbrP, WarpMtxP,
                 this.CompD.data, this.FillD.data, this.WarpD.data, ref intg, currentAbqVersion, currentTempPath, currentSharedPath, ref statusflag, ref tmpCellType);
             
 
@@ -183,22 +183,21 @@ namespace QuateRia
             }
             // Set the values
             this.Comp.SetNominal(CompP, false);
-            // The solver output order maps to these objects: FillMtxP goes to MtxPock and FillMtxN
-            // to FillMtx. Passing false keeps the existing Min and Max. The objects use Ortho, so
-            // no law rewrites these values.
-            this.MtxPock.SetNominal(FillMtxP, false);
+            // Passing false keeps the existing Min and Max. The objects use Ortho, so no law rewrites
+            // these values.
+            this.MtxPock.SetNominal(MtxPockP, false);
             this.Fill.SetNominal(FillP, false);
             this.Warp.SetNominal(WarpP, false);
             this.FillFbr.SetNominal(FillFbrP, false);
-            this.FillMtx.SetNominal(FillMtxN, false);
+            this.FillMtx.SetNominal(FillMtxP, false);
             this.WarpFbr.SetNominal(WarpFbrP, false);
             this.WarpMtx.SetNominal(WarpMtxP, false);
 
-            if (FatigueState)
+            if (isFatigue)
             {
                 // This runs after the values are copied, so anything it writes into the arrays
                 // does not reach the Elastic objects. State is passed by ref and may be updated.
-                Solver.FAT_DCMP_PROPS(CompP, FillMtxP, FillP, WarpP, FillFbrP, FillMtxN, WarpFbrP, WarpMtxP, this.CompD.data, this.FillD.data, this.WarpD.data, ref this.State);
+                Solver.FAT_DCMP_PROPS(CompP, MtxPockP, FillP, WarpP, FillFbrP, FillMtxP, WarpFbrP, WarpMtxP, this.CompD.data, this.FillD.data, this.WarpD.data, ref this.State);
             }
             return statusflag;
 

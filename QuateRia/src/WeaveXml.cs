@@ -6,35 +6,34 @@ namespace QuateRia
     class WeaveXml : MaterialXml
     {
         public WeaveXml(Weave mat)
-            : base(mat, 3)
+            : base(mat, mat.NCons)
         {
             // Children are numbered 1 to 4 in document order: matrix pocket, fill, warp,
             // interface. AddConstituentProps uses the same numbers. The pocket takes the volume
-            // the tows leave, e.g. FillVF 0.3 and WarpVF 0.3 give 0.4. The tow envelopes get -1.0
-            // in place of an angle.
+            // the tows leave, e.g. FillVF 0.3 and WarpVF 0.3 give 0.4. The tow envelopes get -1.0,
+            // so no degradation is written.
             DocumentElement.AppendChild(
                 ConsHeader(1, TAG_MATRIX_POCKET, -1.0, 1.0 - mat.FillVF - mat.WarpVF));
 
             // envelop: fill
-            XmlElement lam1 = ConsHeader(2, TAG_FILL, -1.0, mat.FillVF);
+            XmlElement fill = ConsHeader(2, TAG_FILL, -1.0, mat.FillVF);
             // envelop: warp
-            XmlElement lam2 = ConsHeader(3, TAG_WARP, -1.0, mat.WarpVF);
+            XmlElement warp = ConsHeader(3, TAG_WARP, -1.0, mat.WarpVF);
             // unidirectional fill
-            lam1.AppendChild(
+            fill.AppendChild(
                 ConsHeader(1, TAG_FILL_MATRIX, mat.MtxDeg, 1.0 - mat.TowFVF));
             // Within a tow, matrix and fibre fractions add to 1, e.g. TowFVF 0.6 gives matrix 0.4
-            // and fibre 0.6. Both parts take their angles from the weave.
-            lam1.AppendChild(
+            // and fibre 0.6. Both parts take their degradation from the weave.
+            fill.AppendChild(
                 ConsHeader(2, TAG_FILL_FIBER, mat.FbrDeg, mat.TowFVF));
             // unidirectional warp
-            lam2.AppendChild(
+            warp.AppendChild(
                 ConsHeader(1, TAG_WARP_MATRIX, mat.MtxDeg, 1.0 - mat.TowFVF));
-            lam2.AppendChild(
+            warp.AppendChild(
                 ConsHeader(2, TAG_WARP_FIBER, mat.FbrDeg, mat.TowFVF));
-            // interface
-            DocumentElement.AppendChild(lam1);
-            DocumentElement.AppendChild(lam2);
-            // The interface is written with a volume fraction of 0.0 and takes no angle.
+            DocumentElement.AppendChild(fill);
+            DocumentElement.AppendChild(warp);
+            // The interface is written with a volume fraction of 0.0 and no degradation.
             DocumentElement.AppendChild(
                 ConsHeader(4, TAG_INTERFACE, -1.0, 0.0));
         }
@@ -58,13 +57,13 @@ namespace QuateRia
             // an empty list leaves shear_ss with no points.
             prenl.Attributes.Append(ValueAttribute("yes", "exists"));
             //
-            XmlElement xsdeg = CreateElement("sheardeg");
-            xsdeg.Attributes.Append(ValueAttribute(m, "m"));
-            xsdeg.Attributes.Append(ValueAttribute(b, "b"));
-            xsdeg.Attributes.Append(ValueAttribute(thr, "thr"));
-            xsdeg.Attributes.Append(ValueAttribute(c2mdeg[0], "c2mdeg0"));
-            xsdeg.Attributes.Append(ValueAttribute(c2mdeg[1], "c2mdeg1"));
-            xsdeg.Attributes.Append(ValueAttribute(c2mdeg[2], "c2mdeg2"));
+            XmlElement sheardeg = CreateElement("sheardeg");
+            sheardeg.Attributes.Append(ValueAttribute(m, "m"));
+            sheardeg.Attributes.Append(ValueAttribute(b, "b"));
+            sheardeg.Attributes.Append(ValueAttribute(thr, "thr"));
+            sheardeg.Attributes.Append(ValueAttribute(c2mdeg[0], "c2mdeg0"));
+            sheardeg.Attributes.Append(ValueAttribute(c2mdeg[1], "c2mdeg1"));
+            sheardeg.Attributes.Append(ValueAttribute(c2mdeg[2], "c2mdeg2"));
             //
             XmlElement shss = CreateElement("shear_ss");
             foreach (StressStrainPoint st in s12e12)
@@ -75,7 +74,7 @@ namespace QuateRia
                 shss.AppendChild(pt);
             }
             //
-            prenl.AppendChild(xsdeg);
+            prenl.AppendChild(sheardeg);
             prenl.AppendChild(shss);
             comp.AppendChild(prenl);
         }
@@ -106,43 +105,43 @@ namespace QuateRia
             XmlNode comp = envel.SelectSingleNode("./composite");
             // Each node's props set is keyed by wds.State, so every damage state gets its own set.
             // The index passed with CompD picks the slot: 0 pocket, 1 fill, 2 warp, 3 interface.
-            AddPropsIfDNE(comp, wds.Comp, wds.State);
+            AddOrUpdateProps(comp, wds.Comp, wds.State);
 
             XmlNode mtxpk = GetConstituent(envel, TAG_MATRIX_POCKET);
-            AddPropsIfDNE(mtxpk, wds.MtxPock, wds.State);
+            AddOrUpdateProps(mtxpk, wds.MtxPock, wds.State);
             AddDecompIfDNE(mtxpk, wds.CompD, 0, wds.State);
 
             XmlNode fil = GetConstituent(envel, TAG_FILL);
-            AddPropsIfDNE(fil, wds.Fill, wds.State);
+            AddOrUpdateProps(fil, wds.Fill, wds.State);
             AddDecompIfDNE(fil, wds.CompD, 1, wds.State);
 
             // Inside a tow, FillD and WarpD use 1 for the matrix and 0 for the fibre.
             XmlNode filMtx = GetConstituent(fil, TAG_FILL_MATRIX);
-            AddPropsIfDNE(filMtx, wds.FillMtx, wds.State);
+            AddOrUpdateProps(filMtx, wds.FillMtx, wds.State);
             AddDecompIfDNE(filMtx, wds.FillD, 1, wds.State);
 
             XmlNode filFbr = GetConstituent(fil, TAG_FILL_FIBER);
-            AddPropsIfDNE(filFbr, wds.FillFbr, wds.State);
+            AddOrUpdateProps(filFbr, wds.FillFbr, wds.State);
             AddDecompIfDNE(filFbr, wds.FillD, 0, wds.State);
 
-            XmlNode metl = GetConstituent(envel, TAG_WARP);
-            AddPropsIfDNE(metl, wds.Warp, wds.State);
-            AddDecompIfDNE(metl, wds.CompD, 2, wds.State);
+            XmlNode warp = GetConstituent(envel, TAG_WARP);
+            AddOrUpdateProps(warp, wds.Warp, wds.State);
+            AddDecompIfDNE(warp, wds.CompD, 2, wds.State);
 
-            XmlNode metlMtx = GetConstituent(metl, TAG_WARP_MATRIX);
-            AddPropsIfDNE(metlMtx, wds.WarpMtx, wds.State);
-            AddDecompIfDNE(metlMtx, wds.WarpD, 1, wds.State);
+            XmlNode warpMtx = GetConstituent(warp, TAG_WARP_MATRIX);
+            AddOrUpdateProps(warpMtx, wds.WarpMtx, wds.State);
+            AddDecompIfDNE(warpMtx, wds.WarpD, 1, wds.State);
 
-            XmlNode metlFbr = GetConstituent(metl, TAG_WARP_FIBER);
-            AddPropsIfDNE(metlFbr, wds.WarpFbr, wds.State);
-            AddDecompIfDNE(metlFbr, wds.WarpD, 0, wds.State);
+            XmlNode warpFbr = GetConstituent(warp, TAG_WARP_FIBER);
+            AddOrUpdateProps(warpFbr, wds.WarpFbr, wds.State);
+            AddDecompIfDNE(warpFbr, wds.WarpD, 0, wds.State);
 
             // The interface gets a decomposition only, with no elastic props.
             XmlNode infc = GetConstituent(envel, TAG_INTERFACE);
             AddDecompIfDNE(infc, wds.CompD, 3, wds.State);
         }
 
-        private void AddPropsIfDNE(XmlNode parent,
+        private void AddOrUpdateProps(XmlNode parent,
             MaterialConstants.Elastic props, int n)
         {
             // An existing set for state n is overwritten in place, so calling again for the same
@@ -207,7 +206,6 @@ namespace QuateRia
         public void AddOptimizedFatigueConstant(XmlElement envel,
             double[] optFatFill, double[] optFatWarp)
         {
-            XmlNode comp = envel.SelectSingleNode("./composite");
             XmlNode fil = GetConstituent(envel, TAG_FILL);
             XmlNode filMtx = GetConstituent(fil, TAG_FILL_MATRIX);
             
@@ -351,8 +349,8 @@ namespace QuateRia
             XmlElement stats = (XmlElement)solver.LastChild;
             // Gives 14 decimals in exponent form, e.g. 1.23456789012345E-03. The decimal separator
             // follows the current culture.
-            stats.SetAttribute("initial", errors[4].ToString("0.00000000000000E+00"));
-            stats.SetAttribute("final", errors[5].ToString("0.00000000000000E+00"));
+            stats.SetAttribute("initial", errors[4].ToString(DOUBLE_FMT));
+            stats.SetAttribute("final", errors[5].ToString(DOUBLE_FMT));
             stats.SetAttribute("iterations", iterations.ToString());
             // stats is already the last child, so re-appending it leaves the order unchanged.
             solver.AppendChild(stats);

@@ -348,8 +348,8 @@ namespace QuateRia
             {
               // Stress and cycles are written in scientific notation with three decimals, and the
               // angle with one decimal. Frequency and ratio use the default format.
-              builder.Append(point.s.ToString("0.000E+00") + separator + " ");
-              builder.Append(point.n.ToString("0.000E+00") + separator + " ");
+              builder.Append(point.s.ToString(TextBoxSD.SCIENTIFIC_NOTATION) + separator + " ");
+              builder.Append(point.n.ToString(TextBoxSD.SCIENTIFIC_NOTATION) + separator + " ");
               builder.Append(point.f.ToString() + separator + " ");
               builder.Append(point.r.ToString() + separator + " ");
               builder.Append(point.theta.ToString("0.0E+00") + Environment.NewLine);

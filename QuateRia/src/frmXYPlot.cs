@@ -62,7 +62,7 @@ namespace QuateRia
             return;
         }
 
-        private void frmStressStrainCurve_Load(object sender, EventArgs e)
+        private void frmXYPlot_Load(object sender, EventArgs e)
         {
             // Fixing the size keeps the panel at the size used when the points were scaled, so the
             // stored pixel positions stay valid.
@@ -140,8 +140,6 @@ namespace QuateRia
             // An empty point list draws nothing and leaves the labels unchanged.
             if (_points == null || _points.Count == 0)
                 return;
-
-            Rectangle rc = pnlChart.ClientRectangle;
 
             Pen pen = new Pen(Color.Black, 1.5f);
 
@@ -245,7 +243,7 @@ namespace QuateRia
             this.Controls.Add(this.lblY0);
             this.Controls.Add(this.pnlChart);
             this.Name = "frmXYPlot";
-            this.Load += new EventHandler(this.frmStressStrainCurve_Load);
+            this.Load += new EventHandler(this.frmXYPlot_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

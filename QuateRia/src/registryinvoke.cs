@@ -38,41 +38,40 @@ namespace QuateRia
             AllAccess = 0x000F003F
         }
         public static string GetRegKey64(UIntPtr inHive, String inKeyName, string inPropertyName) {
-            return GetRegKey64(inHive, inKeyName, RegSAM.WOW64_64Key, inPropertyName);
+            return GetRegKey(inHive, inKeyName, RegSAM.WOW64_64Key, inPropertyName);
         }
 
         public static string GetRegKey32(UIntPtr inHive, String inKeyName, string inPropertyName) {
-            // Despite its name, the shared overload is given the 32-bit view flag here.
-            return GetRegKey64(inHive, inKeyName, RegSAM.WOW64_32Key, inPropertyName);
+            return GetRegKey(inHive, inKeyName, RegSAM.WOW64_32Key, inPropertyName);
         }
 
         /// <summary>
         /// Returns null when the key cannot be opened. The return code of the value query is not
         /// checked, so a missing value comes back as an empty string.
         /// </summary>
-        public static string GetRegKey64(UIntPtr inHive, String inKeyName, RegSAM in32or64key, string inPropertyName) {
-            UIntPtr hResult = UIntPtr.Zero;
+        public static string GetRegKey(UIntPtr inHive, String inKeyName, RegSAM in32or64key, string inPropertyName) {
+            UIntPtr hKey = UIntPtr.Zero;
             uint lpType = 0;
             // The byte count and the buffer capacity are both 1024. Data longer than that is not
             // read.
             uint lpcbData = 1024;
-            System.Text.StringBuilder sbIn = new System.Text.StringBuilder(1024);
+            System.Text.StringBuilder data = new System.Text.StringBuilder(1024);
 
             try {
                 //step1:open key
-                uint lRes = RegOpenKeyEx(inHive, inKeyName, 0, (int)RegSAM.QueryValue | (int)in32or64key, out hResult);
+                uint lRes = RegOpenKeyEx(inHive, inKeyName, 0, (int)RegSAM.QueryValue | (int)in32or64key, out hKey);
                 if (lRes != 0) {
                     return null;
                 }
                 //step2:Gets the type and data for the specified value
-                RegQueryValueEx(hResult, inPropertyName, 0, ref lpType, sbIn, ref lpcbData);
+                RegQueryValueEx(hKey, inPropertyName, 0, ref lpType, data, ref lpcbData);
 
-                return sbIn.ToString();
+                return data.ToString();
 
             }
             finally {
                 //step3:close key
-                if (hResult != UIntPtr.Zero) RegCloseKey(hResult);
+                if (hKey != UIntPtr.Zero) RegCloseKey(hKey);
             }
         }
     }

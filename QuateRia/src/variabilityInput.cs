@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace QuateRia {
     public partial class variabilityInput : Form {
-        public variabilityInput(Variation var) {
+        public variabilityInput(Variation variation) {
             InitializeComponent();
 
             this.ShowIcon = false;
@@ -11,16 +11,16 @@ namespace QuateRia {
             // Equal minimum and maximum sizes stop the dialog from being resized.
             this.MinimumSize = this.MaximumSize = this.Size;
 
-            this.var = var;
+            this.variation = variation;
 
-            cmbDistribution.DataSource = this.var.Dists;
+            cmbDistribution.DataSource = this.variation.Dists;
             // The first distribution is the default, so Dists must hold at least one entry.
-            cmbDistribution.SelectedItem = this.var.Dists[0];
+            cmbDistribution.SelectedItem = this.variation.Dists[0];
             cmbDistribution.DataBindings.Clear();
 
-            txtNominal.AddBinding("Text", this.var, "Value");
-            txtMin.AddBinding("Text", this.var, "Min");
-            txtMax.AddBinding("Text", this.var, "Max");
+            txtNominal.AddBinding("Text", this.variation, "Value");
+            txtMin.AddBinding("Text", this.variation, "Min");
+            txtMax.AddBinding("Text", this.variation, "Max");
 
             // With the panel at x = 0, its rows reuse the form's x positions of lblNominal and
             // txtNominal.
@@ -31,7 +31,7 @@ namespace QuateRia {
             cmbDistribution_SelectedIndexChanged(null, null);
         }
 
-        private Variation var;
+        private Variation variation;
 
         void variabilityInput_Load(object sender, EventArgs e) {
             this.ActiveControl = txtNominal;    // Give the nominal textbox focus.
@@ -54,8 +54,8 @@ namespace QuateRia {
             // pixels.
             int labelWidth = txtNominal.Location.X - lblNominal.Location.X - 2;	// The width for Labels in the panel.
             int textWidth  = txtNominal.Width;
-            int inLocX     = lblNominal.Location.X;
-            int outLocX    = txtNominal.Location.X;
+            int labelX     = lblNominal.Location.X;
+            int textX      = txtNominal.Location.X;
 
             int curY = 0;    // The current vertical positioning of the controls in the panel.
 
@@ -68,13 +68,13 @@ namespace QuateRia {
                 var label = new Label {
                     AutoSize = true,
                     Text     = p.DisplayName,
-                    Location = new System.Drawing.Point(inLocX, curY),
+                    Location = new System.Drawing.Point(labelX, curY),
                     Width    = labelWidth
                 };
 
                 var txt = new TextBoxSD();
                 txt.AddBinding("Text", p, "Value");
-                txt.Location = new System.Drawing.Point(outLocX, curY);
+                txt.Location = new System.Drawing.Point(textX, curY);
                 txt.Width = textWidth;
 
                 // Rows copy the fixed fields' spacing: height 20 plus a 6-pixel gap puts rows at

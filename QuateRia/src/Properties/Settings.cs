@@ -21,7 +21,7 @@ namespace QuateRia.Properties
         /// Cached on first access and never reset, so the pack chosen then is used until the
         /// process ends.
         /// </summary>
-        private static ResourceManager replacedResourceMan;
+        private static ResourceManager resourceMan;
         /// <summary>
         /// Null unless set through Culture; ResourceManager treats a null culture as the current UI
         /// culture of the calling thread.
@@ -43,7 +43,7 @@ namespace QuateRia.Properties
             {
                 // Runs only while nothing is cached. Once a manager is stored, this branch is
                 // skipped even if the installed culture changes.
-                if (replacedResourceMan == null)
+                if (resourceMan == null)
                 {
                     // The result is compared as an exact, case-sensitive string. "zh-CN" matches,
                     // but "zh-cn" or "zh" fall through to English.
@@ -53,29 +53,25 @@ namespace QuateRia.Properties
                         // The base name must equal the embedded resource's namespace-qualified
                         // name, with the underscore form (zh_CN) rather than the culture's hyphen
                         // form.
-                        ResourceManager resourceMan = new ResourceManager("QuateRia.res.i18n.zh_CN.Resources", typeof(Resources).Assembly);
-                        replacedResourceMan = resourceMan;
+                        resourceMan = new ResourceManager("QuateRia.res.i18n.zh_CN.Resources", typeof(Resources).Assembly);
                     }
                     else if (installedCulture == "ja-JP")
                     {
-                        ResourceManager resourceMan = new ResourceManager("QuateRia.res.i18n.ja_JP.Resources", typeof(Resources).Assembly);
-                        replacedResourceMan = resourceMan;
+                        resourceMan = new ResourceManager("QuateRia.res.i18n.ja_JP.Resources", typeof(Resources).Assembly);
                     }
                     else if (installedCulture == "de-DE")
                     {
-                        ResourceManager resourceMan = new ResourceManager("QuateRia.res.i18n.de_DE.Resources", typeof(Resources).Assembly);
-                        replacedResourceMan = resourceMan;
+                        resourceMan = new ResourceManager("QuateRia.res.i18n.de_DE.Resources", typeof(Resources).Assembly);
                     }
                     else
                     {
                         // Any culture not listed above ends up here, including a null or empty
                         // result, so every key used below must also exist in the en_US pack.
-                        ResourceManager resourceMan = new ResourceManager("QuateRia.res.i18n.en_US.Resources", typeof(Resources).Assembly);
-                        replacedResourceMan = resourceMan;
+                        resourceMan = new ResourceManager("QuateRia.res.i18n.en_US.Resources", typeof(Resources).Assembly);
                     }
                 }
                 // The same instance is returned to every caller after the first read.
-                return replacedResourceMan;
+                return resourceMan;
             }
         }
 

@@ -187,7 +187,7 @@ namespace QuateRia.Tests
                 Call(form, "mnuMain_File_New_Woven_Click", null, EventArgs.Empty);
                 var w = (Weave)Get(form, "_material");
                 Enter((TextBox)Get(form, "txtFVF"), "0.5");
-                Enter((TextBox)Get(form, "txtFillTwoVolumeFraction"), "0.3");
+                Enter((TextBox)Get(form, "txtFillTowVolumeFraction"), "0.3");
                 Assert.Equal(0.3, w.WarpVF);
                 ((CheckBox)Get(form, "chkBalanced")).Checked = false;
                 Enter((TextBox)Get(form, "txtWarpTowVolumeFraction"), "0.25");

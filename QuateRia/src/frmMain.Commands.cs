@@ -5,8 +5,7 @@ public partial class frmMain : System.Windows.Forms.Form
 {
 		private bool Optimize()
 		{
-			EvnoliaConfig cfg=new EvnoliaConfig();
-			int cellType=cfg.CellType;
+			int cellType=new EvnoliaConfig().CellType;
 			
 			if( _material == null ) return false;
 			
@@ -16,7 +15,7 @@ public partial class frmMain : System.Windows.Forms.Form
 			// one.
 			_isCanceled = false;
 			// if no abaqus exists, nharness can not be >1 for Cell Analysis
-			if( _material.NHarness >1 && cellType == 0 && QuateRia.Properties.Settings.Default.currentAbqVersion == "")
+			if( _material.NHarness >1 && cellType == (int)FELinearElement.CellType.LINEAR_QUAD && QuateRia.Properties.Settings.Default.currentAbqVersion == "")
 			{
 				System.Windows.Forms.MessageBox.Show( this, 
 					QuateRia.Properties.Resources.errorAbaqusNotInstalled,"");
@@ -42,13 +41,13 @@ public partial class frmMain : System.Windows.Forms.Form
 			this.mnuMain_Cancel.Visible = true;
 			
 			// The solver receives the _isCanceled field by reference, so the Cancel menu's write
-			// to it is seen by the running solver. The thread is kept in _threadSave so
+			// to it is seen by the running solver. The thread is kept in _workerThread so
 			// mnuMain_Cancel_Click can find and stop it.
-			_threadSave = new System.Threading.Thread(  new System.Threading.ThreadStart( delegate{_solver.Optimize(ref _isCanceled);} )  );
+			_workerThread = new System.Threading.Thread(  new System.Threading.ThreadStart( delegate{_solver.Optimize(ref _isCanceled);} )  );
 			// Invariant culture makes the worker format and parse numbers with '.' whatever the
 			// user's regional settings are.
-			_threadSave.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
-			_threadSave.Start();
+			_workerThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
+			_workerThread.Start();
 			
 			int iter = 0;
 			double rNorm = 0;
@@ -56,7 +55,7 @@ public partial class frmMain : System.Windows.Forms.Form
 			SetFormState();
 			// The UI thread pumps messages here instead of blocking, so the Cancel menu item stays
 			// clickable while the solver runs.
-			while( _threadSave.IsAlive )
+			while( _workerThread.IsAlive )
 			{
 				System.Windows.Forms.Application.DoEvents();
 				try {
@@ -64,8 +63,6 @@ public partial class frmMain : System.Windows.Forms.Form
 					 // simply continues until the worker thread ends.
 					 int status = QuateRia.Solver.INSITU_STATUS(ref iter, ref rNorm);
 					 if (status == 0) {	// 0 means no error
-						double limit = _material.settings.MechErr;
-						double display = Math.Round(rNorm, 6);
 						// Progress is shown only after at least one iteration with a positive
 						// residual. The two-second sleep then holds the UI thread between updates.
 						if( iter >= 1 && rNorm > 0 && _solver.IsWeaveOrUniOptimizing ) {
@@ -120,7 +117,7 @@ public partial class frmMain : System.Windows.Forms.Form
 					System.Windows.Forms.MessageBoxButtons.YesNo ) == System.Windows.Forms.DialogResult.No)	return false;
 				//no - return without saving
 				
-				if( ! IsNewVersion && ! this.degradationWarning())	return false;
+				if( ! IsVersionConverted && ! this.degradationWarning())	return false;
 
 				// A declined or failed optimization ends the save and clears the cancel flag for
 				// the next attempt.
@@ -131,7 +128,7 @@ public partial class frmMain : System.Windows.Forms.Form
 					return false;
 				}
 			} else { // already optimized
-				if( ! IsNewVersion && ! this.degradationWarning())	return false;
+				if( ! IsVersionConverted && ! this.degradationWarning())	return false;
 			}
 			
 			// Optimization may already be marked done while a Cancel is still flagged. The flag is
@@ -231,19 +228,17 @@ public partial class frmMain : System.Windows.Forms.Form
 			}
 
 			if( ! mdataExists ) { 
-				_threadSave = null;
-				
-				// The write runs on its own thread, stored in _threadSave so Cancel can reach it.
+				// The write runs on its own thread, stored in _workerThread so Cancel can reach it.
 				// The same invariant culture as the optimize thread keeps the number format
 				// stable.
-				_threadSave = new System.Threading.Thread( delegate(){
+				_workerThread = new System.Threading.Thread( delegate(){
 				                                          	_solver.Save( System.IO.Path.Combine(_material.Directory,MDATA_NAME), System.IO.Path.Combine(_material.Directory, FDATA_NAME) );
 				                                          } );
-				_threadSave.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
-				_threadSave.Start();
+				_workerThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
+				_workerThread.Start();
 				SetFormState();
 				// Copied from the Optimize() function
-				while( _threadSave.IsAlive ) {
+				while( _workerThread.IsAlive ) {
 					System.Windows.Forms.Application.DoEvents();
 				}
 				SetFormState();
@@ -553,7 +548,7 @@ public partial class frmMain : System.Windows.Forms.Form
 									{
 										System.IO.File.Delete( mdataFullPath );
 										this._isDirty = true;	// So we can make backups work!
-										IsNewVersion = true;
+										IsVersionConverted = true;
 										IsFileOpened = false;
 										
 										if( _material is Weave && ! this.degradationWarning() ) {
@@ -594,23 +589,21 @@ public partial class frmMain : System.Windows.Forms.Form
 			if( _material != null && _material is Weave ) {
 				double fvf = _material.FVF.Value;
 				
-				Weave temp = (Weave) _material;
+				Weave weave = (Weave) _material;
 				// A balanced weave forces the warp fraction to equal the fill fraction before the
 				// tow fraction is derived.
 				if( this.chkBalanced.Checked ) {
-					temp.WarpVF = temp.FillVF;
+					weave.WarpVF = weave.FillVF;
 				}
 					
-				double f = temp.FillVF;
-				double w = temp.WarpVF;
-				double sum = f + w;
+				double sum = weave.FillVF + weave.WarpVF;
 				
 				// Tow fiber volume fraction = overall FVF / (fill + warp). For example, 0.5 / (0.4
 				// + 0.4) = 0.625. With a sum of zero or less, the previous value is kept.
 				if( sum > 0 )
-					temp.TowFVF = fvf / sum;
+					weave.TowFVF = fvf / sum;
 				
-				this.txtTowFiberVolumeFraction.Text = temp.TowFVF.ToString();
+				this.txtTowFiberVolumeFraction.Text = weave.TowFVF.ToString();
 			}
 		}
 		
@@ -621,14 +614,14 @@ public partial class frmMain : System.Windows.Forms.Form
 					if( _material is Weave ) {
 						// For weaves, any environment with fatigue S-N data requires the user to
 						// accept the degradation warning first.
-						bool hasFactors = false;
+						bool hasFatigueData = false;
 						foreach( MaterialEnvironment env in _material.Environs ) {
 							if( env.FatigueSN != null ) {
-								hasFactors = true;
+								hasFatigueData = true;
 								break;
 							}
 						}
-						if( hasFactors && ! this.degradationWarning() ) {
+						if( hasFatigueData && ! this.degradationWarning() ) {
 							IsOptimized = false;
 							return;
 						}
@@ -717,7 +710,7 @@ public partial class frmMain : System.Windows.Forms.Form
 				lblStatus.Text = QuateRia.Properties.Resources.msgSolverTerminate;
 				this._isCanceled = true;
 
-				if( _threadSave != null && _threadSave.IsAlive )
+				if( _workerThread != null && _workerThread.IsAlive )
 				{
 					// Try to kill the process
 					this.Invalidate();
@@ -728,7 +721,7 @@ public partial class frmMain : System.Windows.Forms.Form
 					while( status == 1 ) {
 						System.Threading.Thread.Sleep(1000);
 						status = Solver.INSITU_KILL();
-						if( status == 1 && !_threadSave.IsAlive ) {
+						if( status == 1 && !_workerThread.IsAlive ) {
 							lblStatus.Text = QuateRia.Properties.Resources.msgSaveAborted;
 							break;
 						}
@@ -736,7 +729,7 @@ public partial class frmMain : System.Windows.Forms.Form
 					// Wait for the save thread to stop
 					if( status == 0 ) {
 						_isCanceled = true;
-						while( _threadSave.IsAlive ) {
+						while( _workerThread.IsAlive ) {
 							System.Threading.Thread.Sleep(1000);
 						}
 						lblStatus.Text = QuateRia.Properties.Resources.msgSaveAborted;
@@ -827,7 +820,7 @@ public partial class frmMain : System.Windows.Forms.Form
 			SetFiberMatrixConstantsVisibility();
 		}
 		
-		private void cmbTemp_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void cmbTemp_SelectionChangeCommitted(object sender, System.EventArgs e)
 		{
 			_material.CurrentEnviron = (MaterialEnvironment) cmbTemp.SelectedItem;
 			SetFiberMatrixConstantsVisibility();
@@ -876,7 +869,7 @@ public partial class frmMain : System.Windows.Forms.Form
 							// then set to OrthotropicBalanced12.
 							Lamina.law = MaterialConstants.Elastic.Law.Ortho;
 						}
-						Lamina.A33 = (QuateRia.Variation) 0.0;
+						Lamina.A33 = 0.0;
 						
 						// Each term receives its own clone, so the lamina terms never share one
 						// Variation object.
@@ -902,9 +895,9 @@ public partial class frmMain : System.Windows.Forms.Form
 			}
 		}
 		
-		private void UpdateUnits( Units uv )
+		private void UpdateUnits( Units units )
 		{
-			_material.ConvertUnits( uv );
+			_material.ConvertUnits( units );
 			// Mono's environment list does not follow PropertyChanged, so the form is bound again.
 			DataBind();
 			txtShear_Update();
@@ -1013,16 +1006,16 @@ public partial class frmMain : System.Windows.Forms.Form
 		{
 			try {
 				string helpUrl = "https://help.example/hpfa-2026-home-enu";
-				// LCIDs 1031, 1041 and 2052 select their own help pages. Any other UI culture
+				// German, Japanese and Chinese select their own help pages. Any other UI culture
 				// keeps the default address.
 				switch (Program.MainThread.CurrentUICulture.LCID) {
-					case 1031:
+					case (int)Language.DEU:
 						helpUrl = "https://help.example/hpfa-2026-home-deu";
 						break;
-					case 1041:
+					case (int)Language.JPN:
 						helpUrl = "https://help.example/hpfa-2026-home-jpn";
 						break;
-					case 2052:
+					case (int)Language.CHS:
 						helpUrl = "https://help.example/hpfa-2026-home-chs";
 						break;
 				}
@@ -1051,14 +1044,13 @@ public partial class frmMain : System.Windows.Forms.Form
 			lnkDelamGCUnit_LinkClicked(sender, e);
 		}
 		
-		private void resetMaterialType(Material _material) {
-			// The parameter hides the _material field, so only the material passed in is changed.
+		private void resetMaterialType(Material material) {
 			// Both types are set to the first combo entry.
 			cmbFiberType.SelectedIndex = 0;
 			cmbMatrixType.SelectedIndex = 0;
 			
-			_material.FiberType = (FiberSystem)cmbFiberType.SelectedItem;
-			_material.MatrixType = (MatrixSystem)cmbMatrixType.SelectedItem;
+			material.FiberType = (FiberSystem)cmbFiberType.SelectedItem;
+			material.MatrixType = (MatrixSystem)cmbMatrixType.SelectedItem;
 		}
 	}
 }

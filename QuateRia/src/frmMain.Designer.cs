@@ -36,7 +36,7 @@ namespace QuateRia
             this.lblFillBundleVolumeFraction = new System.Windows.Forms.Label();
             this.lblTowFiberVolumeFraction = new System.Windows.Forms.Label();
             this.txtTowFiberVolumeFraction = new QuateRia.TextBoxSD();
-            this.txtFillTwoVolumeFraction = new QuateRia.TextBoxSD();
+            this.txtFillTowVolumeFraction = new QuateRia.TextBoxSD();
             this.grpWeaveDeg = new System.Windows.Forms.GroupBox();
             this.txtFibDeg = new QuateRia.TextBoxSD();
             this.txtMatDeg = new QuateRia.TextBoxSD();
@@ -75,7 +75,7 @@ namespace QuateRia
             this.notrans_lblMatrixA11 = new System.Windows.Forms.Label();
             this.notrans_lblMatrixV23 = new System.Windows.Forms.Label();
             this.notrans_lblMatrixG12 = new System.Windows.Forms.Label();
-            this.notrans_lblMatrixUnits44 = new System.Windows.Forms.Label();
+            this.notrans_lblMatrixUnits4 = new System.Windows.Forms.Label();
             this.notrans_lblMatrixE11 = new System.Windows.Forms.Label();
             this.notrans_lblMatrixUnits3 = new System.Windows.Forms.Label();
             this.notrans_lblMatrixA22 = new System.Windows.Forms.Label();
@@ -482,7 +482,7 @@ namespace QuateRia
             this.grpWeaveGeometry.Controls.Add(this.lblFillBundleVolumeFraction);
             this.grpWeaveGeometry.Controls.Add(this.lblTowFiberVolumeFraction);
             this.grpWeaveGeometry.Controls.Add(this.txtTowFiberVolumeFraction);
-            this.grpWeaveGeometry.Controls.Add(this.txtFillTwoVolumeFraction);
+            this.grpWeaveGeometry.Controls.Add(this.txtFillTowVolumeFraction);
             resources.ApplyResources(this.grpWeaveGeometry, "grpWeaveGeometry");
             this.grpWeaveGeometry.Name = "grpWeaveGeometry";
             this.grpWeaveGeometry.TabStop = false;
@@ -540,12 +540,12 @@ namespace QuateRia
             this.txtTowFiberVolumeFraction.ReadOnly = true;
             this.txtTowFiberVolumeFraction.TabStop = false;
             // 
-            // txtFillTwoVolumeFraction
+            // txtFillTowVolumeFraction
             // 
-            resources.ApplyResources(this.txtFillTwoVolumeFraction, "txtFillTwoVolumeFraction");
-            this.txtFillTwoVolumeFraction.Name = "txtFillTwoVolumeFraction";
-            this.txtFillTwoVolumeFraction.TextChanged += new System.EventHandler(this.txtFillTwoVolumeFraction_TextChanged);
-            this.txtFillTwoVolumeFraction.Validated += new System.EventHandler(this.frmMain_OnFVChange);
+            resources.ApplyResources(this.txtFillTowVolumeFraction, "txtFillTowVolumeFraction");
+            this.txtFillTowVolumeFraction.Name = "txtFillTowVolumeFraction";
+            this.txtFillTowVolumeFraction.TextChanged += new System.EventHandler(this.txtFillTowVolumeFraction_TextChanged);
+            this.txtFillTowVolumeFraction.Validated += new System.EventHandler(this.frmMain_OnFVChange);
             // 
             // grpWeaveDeg
             // 
@@ -762,7 +762,7 @@ namespace QuateRia
             this.grpMatrixElasticConstants.Controls.Add(this.notrans_lblMatrixA11);
             this.grpMatrixElasticConstants.Controls.Add(this.notrans_lblMatrixV23);
             this.grpMatrixElasticConstants.Controls.Add(this.notrans_lblMatrixG12);
-            this.grpMatrixElasticConstants.Controls.Add(this.notrans_lblMatrixUnits44);
+            this.grpMatrixElasticConstants.Controls.Add(this.notrans_lblMatrixUnits4);
             this.grpMatrixElasticConstants.Controls.Add(this.notrans_lblMatrixE11);
             this.grpMatrixElasticConstants.Controls.Add(this.notrans_lblMatrixUnits3);
             this.grpMatrixElasticConstants.Controls.Add(this.notrans_lblMatrixA22);
@@ -827,11 +827,11 @@ namespace QuateRia
             resources.ApplyResources(this.notrans_lblMatrixG12, "notrans_lblMatrixG12");
             this.notrans_lblMatrixG12.Name = "notrans_lblMatrixG12";
             // 
-            // notrans_lblMatrixUnits44
+            // notrans_lblMatrixUnits4
             // 
-            resources.ApplyResources(this.notrans_lblMatrixUnits44, "notrans_lblMatrixUnits44");
-            this.notrans_lblMatrixUnits44.Image = global::QuateRia.Properties.Resources._1triangleK;
-            this.notrans_lblMatrixUnits44.Name = "notrans_lblMatrixUnits44";
+            resources.ApplyResources(this.notrans_lblMatrixUnits4, "notrans_lblMatrixUnits4");
+            this.notrans_lblMatrixUnits4.Image = global::QuateRia.Properties.Resources._1triangleK;
+            this.notrans_lblMatrixUnits4.Name = "notrans_lblMatrixUnits4";
             // 
             // notrans_lblMatrixE11
             // 
@@ -2210,7 +2210,7 @@ namespace QuateRia
             this.cmbTemp.FormattingEnabled = true;
             resources.ApplyResources(this.cmbTemp, "cmbTemp");
             this.cmbTemp.Name = "cmbTemp";
-            this.cmbTemp.SelectionChangeCommitted += new System.EventHandler(this.cmbTemp_SelectedIndexChanged);
+            this.cmbTemp.SelectionChangeCommitted += new System.EventHandler(this.cmbTemp_SelectionChangeCommitted);
             // 
             // grpTemp
             // 

@@ -11,29 +11,28 @@ namespace QuateRia
                 // While the background save thread is alive, every editing control and menu is
                 // disabled. The block below runs only when no save is running and replaces these
                 // states based on whether a material is loaded.
-                bool isSaving = this._threadSave != null && this._threadSave.IsAlive;
+                bool isSaving = this._workerThread != null && this._workerThread.IsAlive;
                 EvnoliaConfig evnoliaConfig = new EvnoliaConfig();
-                bool isBusy = isSaving;
-                this.txtPlyT.Enabled = !isBusy;
-                this.grpTemp.Enabled = !isBusy;
-                this.txtDensity.Enabled = !isBusy;
-                this.cmbTemp.Enabled = !isBusy;
-                this.settingsToolStripMenuItem.Enabled = !isBusy;
-                this.mnuMain_File_SaveAs.Enabled = !isBusy;
-                this.mnuMain_File_Save.Enabled = !isBusy;
-                this.mnuMain_File_Optimize.Enabled = !isBusy;
-                this.txtFVF.Enabled = !isBusy;
-                this.mnuMain_Help.Enabled = !isBusy;
-                this.mnuMain_File.Enabled = !isBusy;
-                this.chkConvertOnChange.Enabled = !isBusy;
-                this.mnuMain_File_Close.Enabled = !isBusy;
-                this._isFormEnabled = !isBusy;
-                this.btnApplyCharacteristics.Enabled = !isBusy;
-                this.tabMaterial.Enabled = !isBusy;
-                this.cmbMatrixType.Enabled = !isBusy;
-                this.cmbFiberType.Enabled = !isBusy;
-                this.cmbUnits.Enabled = !isBusy;
-                this.txtMaterialName.Enabled = !isBusy;
+                this.txtPlyT.Enabled = !isSaving;
+                this.grpTemp.Enabled = !isSaving;
+                this.txtDensity.Enabled = !isSaving;
+                this.cmbTemp.Enabled = !isSaving;
+                this.settingsToolStripMenuItem.Enabled = !isSaving;
+                this.mnuMain_File_SaveAs.Enabled = !isSaving;
+                this.mnuMain_File_Save.Enabled = !isSaving;
+                this.mnuMain_File_Optimize.Enabled = !isSaving;
+                this.txtFVF.Enabled = !isSaving;
+                this.mnuMain_Help.Enabled = !isSaving;
+                this.mnuMain_File.Enabled = !isSaving;
+                this.chkConvertOnChange.Enabled = !isSaving;
+                this.mnuMain_File_Close.Enabled = !isSaving;
+                this._isFormEnabled = !isSaving;
+                this.btnApplyCharacteristics.Enabled = !isSaving;
+                this.tabMaterial.Enabled = !isSaving;
+                this.cmbMatrixType.Enabled = !isSaving;
+                this.cmbFiberType.Enabled = !isSaving;
+                this.cmbUnits.Enabled = !isSaving;
+                this.txtMaterialName.Enabled = !isSaving;
                 if (!isSaving)
                 {
                     bool hasMaterial = this._material != null;
@@ -100,7 +99,7 @@ namespace QuateRia
                             // For a Weave, the curve button follows CellType. Only a non-zero cell
                             // type allows showing a curve, matching the CellType check used for
                             // the shear text.
-                            if (evnoliaConfig.CellType == 0)
+                            if (evnoliaConfig.CellType == (int)FELinearElement.CellType.LINEAR_QUAD)
                             {
                                 this.btnShowCurve.Enabled = false;
                             }
@@ -123,25 +122,21 @@ namespace QuateRia
                             this.grpNLElasticFiber.Visible = true;
                         }
                         // The fracture and nonlinear fiber inputs are usable only for Uni
-                        // materials. The cast assumes these group boxes hold only controls, which
-                        // a Controls collection guarantees.
-                        foreach (object item in this.gbFracMatrix.Controls)
+                        // materials.
+                        foreach (System.Windows.Forms.Control control in this.gbFracMatrix.Controls)
                         {
-                            System.Windows.Forms.Control control = (System.Windows.Forms.Control)item;
                             control.Enabled = (this._material is Uni);
                         }
-                        foreach (object item in this.gbFracFiber.Controls)
+                        foreach (System.Windows.Forms.Control control in this.gbFracFiber.Controls)
                         {
-                            System.Windows.Forms.Control control = (System.Windows.Forms.Control)item;
                             control.Enabled = (this._material is Uni);
                         }
-                        foreach (object item in this.grpNLElasticFiber.Controls)
+                        foreach (System.Windows.Forms.Control control in this.grpNLElasticFiber.Controls)
                         {
-                            System.Windows.Forms.Control control = (System.Windows.Forms.Control)item;
                             control.Enabled = (this._material is Uni);
                         }
                     }
-                    this.mnuMain_Cancel.Visible = (this._threadSave != null && this._threadSave.IsAlive);
+                    this.mnuMain_Cancel.Visible = (this._workerThread != null && this._workerThread.IsAlive);
                     if (this._isNewClicked)
                     {
                         this._isNewClicked = false;
@@ -243,43 +238,43 @@ namespace QuateRia
             this.txtMatrixG12.TabStop = true;
         }
 
-        private void SetUnitLabels(Units uv)
+        private void SetUnitLabels(Units units)
         {
             try
             {
-                this.notrans_lblLaminaUnits1.Text = (this.notrans_lblLaminaUnits3.Text = (this.notrans_lblFiberUnits1.Text = (this.notrans_lblFiberUnits3.Text = (this.notrans_lblMatrixUnits1.Text = (this.notrans_lblMatrixUnits3.Text = (this.notrans_lblStrUnit1.Text = (this.notrans_lblStrUnit2.Text = (this.notrans_lblStrUnit3.Text = (this.notrans_lblWStr1.Text = (this.notrans_lblWStr2.Text = (this.notrans_lblWStr3.Text = uv.StressLabel)))))))))));
+                this.notrans_lblLaminaUnits1.Text = (this.notrans_lblLaminaUnits3.Text = (this.notrans_lblFiberUnits1.Text = (this.notrans_lblFiberUnits3.Text = (this.notrans_lblMatrixUnits1.Text = (this.notrans_lblMatrixUnits3.Text = (this.notrans_lblStrUnit1.Text = (this.notrans_lblStrUnit2.Text = (this.notrans_lblStrUnit3.Text = (this.notrans_lblWStr1.Text = (this.notrans_lblWStr2.Text = (this.notrans_lblWStr3.Text = units.StressLabel)))))))))));
                 // Title casing follows the current culture's rules, so the max-stress caption can
                 // differ in letter case from the plain stress labels.
-                this.notrans_lblMaxStress.Text = "S (" + System.Globalization.CultureInfo.CurrentCulture.TextInfo.ToTitleCase(uv.StressLabel) + ")";
-                this.notrans_lblPlyTUnit.Text = uv.LengthLabel;
-                this.notrans_lblLaminaUnits4.Text = (this.notrans_lblFiberUnits4.Text = (this.notrans_lblMatrixUnits44.Text = string.Empty));
-                string temp_label = uv.TempLabel;
+                this.notrans_lblMaxStress.Text = "S (" + System.Globalization.CultureInfo.CurrentCulture.TextInfo.ToTitleCase(units.StressLabel) + ")";
+                this.notrans_lblPlyTUnit.Text = units.LengthLabel;
+                this.notrans_lblLaminaUnits4.Text = (this.notrans_lblFiberUnits4.Text = (this.notrans_lblMatrixUnits4.Text = string.Empty));
+                string temp_label = units.TempLabel;
                 // Only "K" and "R" set the temperature image and reference unit. Any other label
                 // leaves the previous image and text in place.
                 if (!(temp_label == "K"))
                 {
                     if (temp_label == "R")
                     {
-                        this.notrans_lblLaminaUnits4.Image = (this.notrans_lblFiberUnits4.Image = (this.notrans_lblMatrixUnits44.Image = global::QuateRia.Properties.Resources._1triangleR));
+                        this.notrans_lblLaminaUnits4.Image = (this.notrans_lblFiberUnits4.Image = (this.notrans_lblMatrixUnits4.Image = global::QuateRia.Properties.Resources._1triangleR));
                         this.notrans_lblRefTempUnit.Text = "R";
                     }
                 }
                 else
                 {
-                    this.notrans_lblLaminaUnits4.Image = (this.notrans_lblFiberUnits4.Image = (this.notrans_lblMatrixUnits44.Image = global::QuateRia.Properties.Resources._1triangleK));
+                    this.notrans_lblLaminaUnits4.Image = (this.notrans_lblFiberUnits4.Image = (this.notrans_lblMatrixUnits4.Image = global::QuateRia.Properties.Resources._1triangleK));
                     this.notrans_lblRefTempUnit.Text = "K";
                 }
-                this.notrans_lblDensityUnit.Text = uv.DensityLabel;
+                this.notrans_lblDensityUnit.Text = units.DensityLabel;
                 if (this.tabMaterial.TabPages.Contains(this.tabFracture))
                 {
-                    this.notrans_lblMatrixEnergyUnit.Text = (this.notrans_lblFiberEnergyUnit.Text = uv.PlyEnergyLabel);
+                    this.notrans_lblMatrixEnergyUnit.Text = (this.notrans_lblFiberEnergyUnit.Text = units.PlyEnergyLabel);
                 }
                 if (this.tabMaterial.TabPages.Contains(this.tabDelam))
                 {
-                    this.notrans_lnkDelamGCUnit.Text = (this.notrans_lnkDelamGiCUnit.Text = uv.CohEnergyLabel);
-                    this.notrans_lblDelamStrengthUnit.Text = uv.StressLabel;
-                    this.notrans_lnkDelamStiffUnit.Text = uv.CohStiffLabel;
-                    this.notrans_lblDelamd2iUnit.Text = (this.notrans_lblDelamdmfdm0Unit.Text = uv.LengthLabel);
+                    this.notrans_lnkDelamGCUnit.Text = (this.notrans_lnkDelamGiCUnit.Text = units.CohEnergyLabel);
+                    this.notrans_lblDelamStrengthUnit.Text = units.StressLabel;
+                    this.notrans_lnkDelamStiffUnit.Text = units.CohStiffLabel;
+                    this.notrans_lblDelamd2iUnit.Text = (this.notrans_lblDelamdmfdm0Unit.Text = units.LengthLabel);
                 }
             }
             catch (Exception ex)
@@ -334,15 +329,15 @@ namespace QuateRia
                     // Fiber codes 1–5 each select one default set. Matrix type 1 takes its matrix
                     // defaults from that same set, and other matrix types not handled below keep
                     // their current matrix constants.
-                    if (fiberType != 1)
+                    if (fiberType != FiberSystem.CFL.ISys)
                     {
-                        if (fiberType != 2)
+                        if (fiberType != FiberSystem.CFI.ISys)
                         {
-                            if (fiberType != 3)
+                            if (fiberType != FiberSystem.CFH.ISys)
                             {
-                                if (fiberType != 4)
+                                if (fiberType != FiberSystem.GF.ISys)
                                 {
-                                    if (fiberType != 5)
+                                    if (fiberType != FiberSystem.KF.ISys)
                                     {
                                         // An unrecognised fiber code stops here, before any
                                         // default constants are loaded, in the selected units.
@@ -351,7 +346,7 @@ namespace QuateRia
                                         return;
                                     }
                                     this._material.CurrentEnviron.Constants.SetFiberDefaultValues(global::QuateRia.Properties.Resources.notrans_xmlKFRP);
-                                    if (matrixType == 1)
+                                    if (matrixType == MatrixSystem.TSP.ISys)
                                     {
                                         this._material.CurrentEnviron.Constants.SetMatrixDefaultValues(global::QuateRia.Properties.Resources.notrans_xmlKFRP);
                                     }
@@ -359,7 +354,7 @@ namespace QuateRia
                                 else
                                 {
                                     this._material.CurrentEnviron.Constants.SetFiberDefaultValues(global::QuateRia.Properties.Resources.notrans_xmlGFRP);
-                                    if (matrixType == 1)
+                                    if (matrixType == MatrixSystem.TSP.ISys)
                                     {
                                         this._material.CurrentEnviron.Constants.SetMatrixDefaultValues(global::QuateRia.Properties.Resources.notrans_xmlGFRP);
                                     }
@@ -368,7 +363,7 @@ namespace QuateRia
                             else
                             {
                                 this._material.CurrentEnviron.Constants.SetFiberDefaultValues(global::QuateRia.Properties.Resources.notrans_xmlCarbonHigh);
-                                if (matrixType == 1)
+                                if (matrixType == MatrixSystem.TSP.ISys)
                                 {
                                     this._material.CurrentEnviron.Constants.SetMatrixDefaultValues(global::QuateRia.Properties.Resources.notrans_xmlCarbonHigh);
                                 }
@@ -377,7 +372,7 @@ namespace QuateRia
                         else
                         {
                             this._material.CurrentEnviron.Constants.SetFiberDefaultValues(global::QuateRia.Properties.Resources.notrans_xmlCarbonMedium);
-                            if (matrixType == 1)
+                            if (matrixType == MatrixSystem.TSP.ISys)
                             {
                                 this._material.CurrentEnviron.Constants.SetMatrixDefaultValues(global::QuateRia.Properties.Resources.notrans_xmlCarbonMedium);
                             }
@@ -386,16 +381,16 @@ namespace QuateRia
                     else
                     {
                         this._material.CurrentEnviron.Constants.SetFiberDefaultValues(global::QuateRia.Properties.Resources.notrans_xmlCarbonLow);
-                        if (matrixType == 1)
+                        if (matrixType == MatrixSystem.TSP.ISys)
                         {
                             this._material.CurrentEnviron.Constants.SetMatrixDefaultValues(global::QuateRia.Properties.Resources.notrans_xmlCarbonLow);
                         }
                     }
-                    if (matrixType != 1)
+                    if (matrixType != MatrixSystem.TSP.ISys)
                     {
-                        if (matrixType != 2)
+                        if (matrixType != MatrixSystem.TPP.ISys)
                         {
-                            if (matrixType == 3)
+                            if (matrixType == MatrixSystem.BMI.ISys)
                             {
                                 this.chkKeepMatrixIsotropic.Checked = false;
                                 this._material.CurrentEnviron.Constants.SetMatrixDefaultValues(global::QuateRia.Properties.Resources.notrans_xmlBMI);

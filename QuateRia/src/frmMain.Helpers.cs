@@ -100,11 +100,11 @@ namespace QuateRia
 
         private void deleteTempDir()
         {
-            var d = Solver.TempDir();
+            var tempDir = Solver.TempDir();
             try
             {
-                if (Directory.Exists(d))
-                    Directory.Delete(d, recursive: true);
+                if (Directory.Exists(tempDir))
+                    Directory.Delete(tempDir, recursive: true);
             }
             catch (Exception ex)
             {
@@ -114,8 +114,7 @@ namespace QuateRia
 
         private void cmbHarness_SelectedIndexChanged(object sender, EventArgs e)
         {
-            var hc = new EvnoliaConfig();
-            int cellType = hc.CellType;
+            int cellType = new EvnoliaConfig().CellType;
             try
             {
                 if(_material != null)
@@ -275,23 +274,20 @@ namespace QuateRia
                 {
                     if (chkBalanced.Checked)
                     {
-                        txtWarpTowVolumeFraction.Text = txtFillTwoVolumeFraction.Text;
+                        txtWarpTowVolumeFraction.Text = txtFillTowVolumeFraction.Text;
                         if (_material != null && _material is Weave)
                         {
-                            double FVF = _material.FVF.Value;
-                            var tmpWeave = _material as Weave;
-                            tmpWeave.WarpVF = tmpWeave.FillVF;
-                            var FillVF = tmpWeave.FillVF;
-                            var WarpVF = tmpWeave.WarpVF;
+                            double fvf = _material.FVF.Value;
+                            weave.WarpVF = weave.FillVF;
                             // Tow FVF = overall FVF / (fill + warp), with warp forced equal to
                             // fill. For FVF 0.3 and fill 0.25, denom is 0.5 and TowFVF is 0.6. A
                             // zero denominator leaves the previous TowFVF.
-                            var denom = FillVF + WarpVF;
+                            var denom = weave.FillVF + weave.WarpVF;
                             if (denom > 0)
                             {
-                                tmpWeave.TowFVF = FVF / denom;
+                                weave.TowFVF = fvf / denom;
                             }
-                            txtTowFiberVolumeFraction.Text = tmpWeave.TowFVF.ToString();
+                            txtTowFiberVolumeFraction.Text = weave.TowFVF.ToString();
                         }
 
                         foreach (var environ in _material.Environs)
@@ -319,27 +315,25 @@ namespace QuateRia
             }
         }
 
-        private void txtFillTwoVolumeFraction_TextChanged(object sender, EventArgs e)
+        private void txtFillTowVolumeFraction_TextChanged(object sender, EventArgs e)
         {
             if (chkBalanced.Checked)
             {
                 txtWarpTowVolumeFraction.ClearBindings();
-                txtWarpTowVolumeFraction.SetText(txtFillTwoVolumeFraction.Text);
+                txtWarpTowVolumeFraction.SetText(txtFillTowVolumeFraction.Text);
                 if (_material != null && _material is Weave)
                 {
-                    double FVF = _material.FVF.Value;
-                    var tmpWeave = _material as Weave;
-                    tmpWeave.WarpVF = tmpWeave.FillVF;
-                    var FillVF = tmpWeave.FillVF;
-                    var WarpVF = tmpWeave.WarpVF;
+                    double fvf = _material.FVF.Value;
+                    var weave = _material as Weave;
+                    weave.WarpVF = weave.FillVF;
                     // This must give the same result as the calculation in
                     // chkBalanced_checkchanged: FVF / (fill + warp), with warp equal to fill.
-                    var denom = FillVF + WarpVF;
+                    var denom = weave.FillVF + weave.WarpVF;
                     if (denom > 0)
                     {
-                        tmpWeave.TowFVF = FVF / denom ;
+                        weave.TowFVF = fvf / denom ;
                     }
-                    txtTowFiberVolumeFraction.Text = tmpWeave.TowFVF.ToString();
+                    txtTowFiberVolumeFraction.Text = weave.TowFVF.ToString();
                 }
             }
         }

@@ -15,7 +15,7 @@ using ZedGraph;
 namespace QuateRia
 {
 /// <summary>
-	/// Class MAINFRM.
+	/// The main window.
 	/// </summary>
 	public partial class frmMain : Form
 	{
@@ -76,11 +76,11 @@ namespace QuateRia
 		{
 			try
 			{
-				var plowerlimit = Convert.ToDouble(txtTPLow.Text);
-				var pupperlimit = Convert.ToDouble(txtTPUpper.Text);
+				var lowerLimit = Convert.ToDouble(txtTPLow.Text);
+				var upperLimit = Convert.ToDouble(txtTPUpper.Text);
 				// A null CurrentLaminate throws NullReferenceException here and is shown through
 				// the same error box rather than stopping the program.
-				_material.CurrentEnviron.CurrentLaminate.Plot(plowerlimit, pupperlimit);
+				_material.CurrentEnviron.CurrentLaminate.Plot(lowerLimit, upperLimit);
 			}
 			catch (Exception ex)
 			{
@@ -99,8 +99,7 @@ namespace QuateRia
 				// Resolves to a "doc" folder next to the startup folder, e.g. a startup path of
 				// C:\App\bin gives C:\App\bin\..\doc\matman_help.html; the ".." is not collapsed
 				// here.
-				string pathToHelp = System.IO.Path.Combine(System.IO.Path.Combine(Application.StartupPath, ".." + "\\doc"), @"matman_help.html");
-				return pathToHelp;
+				return System.IO.Path.Combine(System.IO.Path.Combine(Application.StartupPath, "..\\doc"), @"matman_help.html");
 			}
 		}
 
@@ -137,17 +136,15 @@ namespace QuateRia
 		}
 
 		/// <summary>
-		/// Gets or sets a value indicating whether this instance is new version.
+		/// Gets or sets a value indicating whether the open file was converted from an older version.
 		/// </summary>
 		/// <value>
-		///   <c>true</c> if this instance is new version; otherwise, <c>false</c>.
+		///   <c>true</c> if the open file was converted; otherwise, <c>false</c>.
 		/// </value>
-		static public bool IsNewVersion
+		static public bool IsVersionConverted
 		{
 			get
 			{
-				// The public name differs from the backing field: IsNewVersion reads and writes
-				// _isVersionConverted.
 				return _isVersionConverted;
 			}
 			set
@@ -339,7 +336,7 @@ namespace QuateRia
 			// changes so the Uni and Weave sets match the material type.
 			pnlWeaveGen.Visible = _material is Weave;
 			List<TextBoxSD> textBoxes = new List<TextBoxSD>();
-			List<TextBoxSD> prscTextBoxes = new List<TextBoxSD>();
+			List<TextBoxSD> lockedTextBoxes = new List<TextBoxSD>();
 
 			// The fiber volume fraction box is editable, or opens the variability dialog, only for
 			// Uni materials.
@@ -354,23 +351,23 @@ namespace QuateRia
 			textBoxes.AddRange(new TextBoxSD[] { txtFiberE11, txtFiberE22, txtFiberV12, txtFiberV23, txtFiberG12, txtFiberA11, txtFiberA22 });
 			textBoxes.AddRange(new TextBoxSD[] { txtMatrixE11, txtMatrixV12, txtMatrixA11 });
 
-			TextBoxSD[] remainingMatrixTb = new TextBoxSD[] { txtMatrixE22, txtMatrixV23, txtMatrixG12, txtMatrixA22 };
+			TextBoxSD[] isotropicMatrixBoxes = new TextBoxSD[] { txtMatrixE22, txtMatrixV23, txtMatrixG12, txtMatrixA22 };
 
 			// With an isotropic matrix, E22, nu23, G12 and A22 are locked and greyed, and are left
 			// out of both editable sets below.
 			if (chkKeepMatrixIsotropic.Checked)
 			{
-				foreach (var axis in remainingMatrixTb)
+				foreach (TextBoxSD tb in isotropicMatrixBoxes)
 				{
-					axis.Enter -= SetVariableValues;
-					axis.Click -= SetVariableValues;
-					axis.ReadOnly = true;
-					axis.BackColor = SystemColors.Control;
+					tb.Enter -= SetVariableValues;
+					tb.Click -= SetVariableValues;
+					tb.ReadOnly = true;
+					tb.BackColor = SystemColors.Control;
 				}
 			}
 			else
 			{
-				textBoxes.AddRange(remainingMatrixTb);
+				textBoxes.AddRange(isotropicMatrixBoxes);
 			}
 			#region onset GUI
 			// With LanraDor set, every box in the list becomes read-only and is edited only through
@@ -383,7 +380,7 @@ namespace QuateRia
 
 				// Places the onset control 10 pixels below the lamina strengths group,
 				// left-aligned with it.
-				this._onsetCtrl.Location = new Point(grpLaminaStrengths.Location.X, +grpLaminaStrengths.Location.Y + grpLaminaStrengths.Height + 10);
+				this._onsetCtrl.Location = new Point(grpLaminaStrengths.Location.X, grpLaminaStrengths.Location.Y + grpLaminaStrengths.Height + 10);
 				if (_material is Uni)
 				{
 					textBoxes.AddRange(new TextBoxSD[] { txtLaminaS11plus, txtLaminaS11minus, txtLaminaS22plus, txtLaminaS22minus, txtLaminaS12, txtLaminaS23,
@@ -395,7 +392,7 @@ namespace QuateRia
 					textBoxes.AddRange(new TextBoxSD[] { txtLaminaS11plus, txtLaminaS11minus, txtLaminaS12 });
 					// For Weave, the transverse and through-thickness strengths are locked and
 					// taken out of the tab order in both modes.
-					prscTextBoxes.AddRange(new TextBoxSD[] { txtLaminaS22minus, txtLaminaS22plus, txtLaminaS33minus, txtLaminaS33plus, txtLaminaS23 });
+					lockedTextBoxes.AddRange(new TextBoxSD[] { txtLaminaS22minus, txtLaminaS22plus, txtLaminaS33minus, txtLaminaS33plus, txtLaminaS23 });
 				}
 				AddTextBoxes(textBoxes, gbFracMatrix.Controls);
 				AddTextBoxes(textBoxes, gbFracFiber.Controls);
@@ -426,7 +423,7 @@ namespace QuateRia
 				}
 			}
 
-			foreach (TextBoxSD tb in prscTextBoxes)
+			foreach (TextBoxSD tb in lockedTextBoxes)
 			{
 				tb.Enter -= SetVariableValues;
 				tb.Click -= SetVariableValues;
@@ -442,15 +439,15 @@ namespace QuateRia
 		/// <summary>
 		/// Adds the text boxes.
 		/// </summary>
-		/// <param name="txt">The txt.</param>
+		/// <param name="textBoxes">The list the text boxes are added to.</param>
 		/// <param name="controls">The controls.</param>
-		private void AddTextBoxes(List<TextBoxSD> txt, Control.ControlCollection controls)
+		private void AddTextBoxes(List<TextBoxSD> textBoxes, Control.ControlCollection controls)
 		{
 			foreach (Control ctrl in controls)
 			{
 				if (ctrl is TextBoxSD)
 				{
-					txt.Add(ctrl as TextBoxSD);
+					textBoxes.Add(ctrl as TextBoxSD);
 				}
 			}
 		}
@@ -464,7 +461,7 @@ namespace QuateRia
 		{
 			// Only for TextBoxSD senders; any other control throws InvalidCastException.
 			TextBoxSD txtbox = (TextBoxSD)sender;
-			Variation var = null;
+			Variation variation = null;
 			foreach (Binding bind in txtbox.DataBindings)
 			{
 				// Reads the bound property by reflection and takes the first binding whose value
@@ -473,11 +470,11 @@ namespace QuateRia
 				object item = bind.DataSource.GetType().GetProperty(bind.BindingMemberInfo.BindingMember).GetValue(bind.DataSource, null);
 				if (item is Variation)
 				{
-					var = (Variation)item;
+					variation = (Variation)item;
 					break;
 				}
 			}
-			if (var == null)
+			if (variation == null)
 			{
 				// A box with no Variation binding throws here, from inside an Enter or Click
 				// handler.
@@ -487,10 +484,10 @@ namespace QuateRia
 			// Yellow marks the box being edited while the modal dialog is open; the old color
 			// returns afterwards.
 			txtbox.BackColor = Color.Yellow;
-			variabilityInput input = new variabilityInput(var);
+			variabilityInput input = new variabilityInput(variation);
 			input.ShowDialog(this);
 			txtbox.BackColor = oldColor;
-			txtbox.SetText(var);
+			txtbox.SetText(variation);
 			// Under Mono the click that opened the dialog leaves the mouse captured by the box once
 			// the dialog is closed, so the next click anywhere would go to this box again.
 			BeginInvoke(new MethodInvoker(delegate { txtbox.Capture = false; }));
@@ -579,11 +576,11 @@ namespace QuateRia
 			{
 				// If a save thread is still running, closing aborts it and skips the save prompt
 				// entirely.
-				if (_threadSave != null && _threadSave.IsAlive)
+				if (_workerThread != null && _workerThread.IsAlive)
 				{
 					try
 					{
-						_threadSave.Abort();
+						_workerThread.Abort();
 					}
 					catch (ThreadAbortException)
 					{
@@ -707,7 +704,6 @@ namespace QuateRia
 
 			if (_material is Uni)
 			{
-				Uni uni = (Uni)_material;
 				txtLaminaS22plus.AddBinding("Text", constants, "T2");
 				txtLaminaS22minus.AddBinding("Text", constants, "C2");
 				// For Uni, S33 follows S22 and S13 follows S12 by binding to the other box's Text,
@@ -749,7 +745,7 @@ namespace QuateRia
 				txtCompressiveKneeStrength.AddBinding("Text", constants, "C1K");
 				txtInPlaneShearKneeStrength.AddBinding("Text", constants, "S12K");
 				txtTowFiberVolumeFraction.AddBinding("Text", weave, "TowFVF");
-				txtFillTwoVolumeFraction.AddBinding("Text", weave, "FillVF");
+				txtFillTowVolumeFraction.AddBinding("Text", weave, "FillVF");
 				txtWarpTowVolumeFraction.AddBinding("Text", weave, "WarpVF");
 				txtMatDeg.AddBinding("Text", _material, "MtxDeg");
 				txtFibDeg.AddBinding("Text", _material, "FbrDeg");

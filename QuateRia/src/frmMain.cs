@@ -29,7 +29,7 @@ namespace QuateRia
         public const string FDATA_NAME = "fdata.xml";
         public const string NEW_MDATA_VERSION = "6.0";
         public const string DEFAULT_INSTALL_DIR = "Program Files\\Autodesk\\Evnolia PFA 2026";
-        private Thread _threadSave;
+        private Thread _workerThread;
         private IContainer components;
         private TextBox txtMaterialName;
         private Button btnApplyCharacteristics;
@@ -119,7 +119,7 @@ namespace QuateRia
         private TextBoxSD txtMatrixE33;
         private TextBoxSD txtMatrixE22;
         private TextBoxSD txtMatrixE11;
-        private Label notrans_lblMatrixUnits44;
+        private Label notrans_lblMatrixUnits4;
         private Label notrans_lblMatrixUnits3;
         private Label notrans_lblMatrixUnits1;
         private Label notrans_lblFiberUnits4;
@@ -177,7 +177,7 @@ namespace QuateRia
         private Label lblFillBundleVolumeFraction;
         private Label lblTowFiberVolumeFraction;
         private TextBoxSD txtTensileKneeStrength;
-        private TextBoxSD txtFillTwoVolumeFraction;
+        private TextBoxSD txtFillTowVolumeFraction;
         private TextBoxSD txtTowFiberVolumeFraction;
         private GroupBox grpWeaveGeometry;
         private TextBoxSD txtCompressiveKneeStrength;

@@ -95,7 +95,7 @@ namespace MCT_Melmedex
 
         #endregion
 
-		#region MPC184 Link/Truss Elements
+		#region Harness
 
         /// <summary>
         /// Number of harness in the weave.
@@ -285,7 +285,7 @@ namespace MCT_Melmedex
             if (this.IsWeaves) this.WeaveGeom(xmlMCT);
             else this.UniGeom(xmlMCT);
 
-		#region MPC184 Link/Truss Elements
+		#region Harness
 
             this.NHarness = 1;
             // The harness count is read only for woven files of version 6 or later. All other
@@ -435,10 +435,10 @@ namespace MCT_Melmedex
             XmlNode warpFvf;
             XmlNode warpBvf;
             
-            double fevf = 0.0;
-            double fewf = 0.0;
-            double wevf = 0.0;
-            double wewf = 0.0;
+            double fillFiberVf = 0.0;
+            double warpFiberVf = 0.0;
+            double fillBundleVf = 0.0;
+            double warpBundleVf = 0.0;
             
             // Files before version 4.5 store the fill and warp fractions as FVF and BVF child
             // elements. Later files use nested constituent elements with VF children.
@@ -493,26 +493,26 @@ namespace MCT_Melmedex
                 throw new ApplicationException(string.Format(Properties.Resources.errorMissingElement, this.invalidXmlErrMsg, "'BVF'", "'MCT/warp'"));
             }
 
-            if (!Double.TryParse(fillFvf.Attributes["value"].Value.Trim(), out fevf))
+            if (!Double.TryParse(fillFvf.Attributes["value"].Value.Trim(), out fillFiberVf))
             {
                 throw new ApplicationException(string.Format(Properties.Resources.errorDoubleConversion, "'" + fillFvf.Attributes["value"].Value + "'", "'MCT/fill/FVF'"));
             }
-            if (!Double.TryParse(warpFvf.Attributes["value"].Value.Trim(), out fewf))
+            if (!Double.TryParse(warpFvf.Attributes["value"].Value.Trim(), out warpFiberVf))
             {
                 throw new ApplicationException(string.Format(Properties.Resources.errorDoubleConversion, "'" + warpFvf.Attributes["value"].Value + "'", "'MCT/warp/FVF'"));
             }
-            if (!Double.TryParse(fillBvf.Attributes["value"].Value.Trim(), out wevf))
+            if (!Double.TryParse(fillBvf.Attributes["value"].Value.Trim(), out fillBundleVf))
             {
                 throw new ApplicationException(string.Format(Properties.Resources.errorDoubleConversion, "'" + fillBvf.Attributes["value"].Value + "'", "'MCT/fill/BVF'"));
             }
-            if (!Double.TryParse(warpBvf.Attributes["value"].Value.Trim(), out wewf))
+            if (!Double.TryParse(warpBvf.Attributes["value"].Value.Trim(), out warpBundleVf))
             {
                 throw new ApplicationException(string.Format(Properties.Resources.errorDoubleConversion, "'" + warpBvf.Attributes["value"].Value + "'", "'MCT/warp/BVF'"));
             }
 
             // Fiber volume fraction of the weave is each bundle's fiber fraction times its bundle
             // fraction, summed. For example 0.7 * 0.3 + 0.6 * 0.3 = 0.39.
-            this.Fvf = fevf * wevf + fewf * wewf;
+            this.Fvf = fillFiberVf * fillBundleVf + warpFiberVf * warpBundleVf;
         }
 
         private void UniGeom(XmlNode parent)
@@ -609,7 +609,6 @@ namespace MCT_Melmedex
             if (from_i < 0 || to_i < 0) return;
 
             double force_conv  = _forceConversion[from_i, to_i];
-            double mass_cov    = _massConversion[from_i, to_i];
             double temp_conv   = _tempConversion[from_i, to_i];
             double length_conv = _lengthConversion[from_i, to_i];
 

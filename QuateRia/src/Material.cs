@@ -342,17 +342,17 @@ namespace QuateRia
 
         if (version >= 5.7)
         {
-          XmlNode nOldFatigue = tcomp.SelectSingleNode("./fatigue");
-          if (nOldFatigue != null)
+          XmlNode nFatigue = tcomp.SelectSingleNode("./fatigue");
+          if (nFatigue != null)
           {
             // FatigueSN is replaced only when the fatigue node has children; otherwise it keeps
             // what the MaterialEnvironment constructor gave it. A point missing any of stress,
             // life, f, R or theta is dropped alone.
-            if (nOldFatigue.ChildNodes.Count > 0)
+            if (nFatigue.ChildNodes.Count > 0)
             {
               CurrentEnviron.FatigueSN = new List<FatigueDataPoint>();
             }
-            foreach (XmlNode nDataPoint in nOldFatigue.ChildNodes)
+            foreach (XmlNode nDataPoint in nFatigue.ChildNodes)
             {
               try
               {

@@ -63,5 +63,34 @@ namespace QuateRia.Tests
                 Assert.Equal(7777.0, c.Lamina.E22.Value);
             }
         }
+
+        // The dialog leaves a compressive strength positive in the Variation that SetText shows,
+        // and C1's getter makes it negative; the range and distribution stay when the box validates.
+        [Fact]
+        public void CompressiveStrengthSetPositiveKeepsRange()
+        {
+            var c = new MaterialConstants();
+            using (var form = new Form())
+            {
+                var box = new TextBoxSD();
+                form.Controls.Add(box);
+                var handle = box.Handle;
+                box.AddBinding("Text", c, "C1");
+                var strength = c.C1;
+                strength.Value = 1.2e9;
+                strength.Min = 1.1e9;
+                strength.Max = 1.3e9;
+                strength.Weibull2.ShapeParam = 25;
+
+                box.SetText(strength);
+                typeof(Control).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(box, new object[] { new CancelEventArgs() });
+
+                Assert.Equal(-1.2e9, c.C1.Value);
+                Assert.Equal(1.1e9, c.C1.Min);
+                Assert.Equal(1.3e9, c.C1.Max);
+                Assert.Equal(25.0, c.C1.Weibull2.ShapeParam);
+            }
+        }
     }
 }

@@ -110,6 +110,9 @@ namespace QuateRia
 		public void SetText(Variation val)
 		{
 			SetText(val.Value);
+			// The bound property is read back, as its getter gives it (C1 and C2 make a positive
+			// value negative), so ParseText finds the box still showing it.
+			foreach (Binding b in DataBindings) b.ReadValue();
 		}
 
 		/// <summary>
